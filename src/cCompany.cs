@@ -7,8 +7,6 @@ namespace FrontEndV1_4
     using FrontEndV1_4.Helper_Classes;
 
     using Model;
-    using Transaction;
-    using Transaction.Datacap_Gateway;
 
     using System.Windows;
     using System.ComponentModel;
@@ -20,10 +18,8 @@ namespace FrontEndV1_4
 
 
     using System.Net.Mail;
-    using Transaction.Interfaces;
 
 
-    using Transaction.Classes;
 
 
     /// <summary>

@@ -1,5 +1,3 @@
-using DevExpress.XtraVerticalGrid.Rows;
-using DevExpress.XtraVerticalGrid;
 
 namespace FrontEndV1_4
 {

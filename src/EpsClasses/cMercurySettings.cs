@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors;
 using System.IO;
 

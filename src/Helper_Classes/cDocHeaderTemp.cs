@@ -12,8 +12,6 @@ using FrontEndV1_4.Prompts;
 using FrontEndV1_4.Settings;
 using FrontEndV1_4.Helper_Classes;
 
-using DevExpress.Printing.Core.Native;
-using DevExpress.XtraReports.Security;
 
 using FrontEndV1_4.EpsClasses;
 using DevExpress.XtraEditors;

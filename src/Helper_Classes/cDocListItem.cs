@@ -5,9 +5,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows;
 using Model;
-using Logics;
-using Transaction;
-using FrontEndV1_4.Dialogs;
 using FrontEndV1_4.Prompts;
 using System.Linq.Expressions;
 

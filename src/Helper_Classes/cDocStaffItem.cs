@@ -4,9 +4,6 @@ using IdeaBlade.Util;
 using System.Collections.Generic;
 using System.Windows;
 using Model;
-using Logics;
-using Transaction;
-using FrontEndV1_4.Dialogs;
 using FrontEndV1_4.Prompts;
 using System.Linq.Expressions;
 

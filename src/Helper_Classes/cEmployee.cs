@@ -5,7 +5,6 @@ using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using Model;
 using FrontEndV1_4;
-using FrontEndV1_4.INVDataSetTableAdapters;
 using IdeaBlade.Util;
 
 namespace FrontEndV1_4.Helper_Classes

@@ -247,7 +247,7 @@ namespace FrontEndV1_4.Helper_Classes
 
                 if (invFilter.Price_Check)
                 {
-                    EntityQueryOp _EntityQueryOp = cFilterType.getOpType(invFilter.Price_Type);
+                    EntityQueryOp _EntityQueryOp = InvForms.cInvBuildFilterTypes.getOpType(invFilter.Price_Type);
 
                     // Between takes two bounds from the getters; every other operator compares
                     // against the single first value.

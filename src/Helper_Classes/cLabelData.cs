@@ -80,7 +80,7 @@ namespace FrontEndV1_4.Helper_Classes {
             Category = cString.Trim(cInventory.CategoryName(pItem));
             VendorName = cString.Trim(cInventory.VendorName(pItem));
             VendorAbvName = cString.Trim(cInventory.VendorAbvName(pItem));
-            VendorItemNum = cString.Trim(cInventory.VendorItemNum(pItem, pItem.VendorCode));
+            VendorItemNum = cString.Trim(cInventory.VendorItemNum(pItem, pItem.VendorCode, IdeaBlade.Persistence.QueryStrategy.Normal));
             // The cost is printed only as the company's cost code, so the raw cost never reaches
             // the label text.
             CostCode = cCompany.CostCode(cConvert.ToDecimal(pItem.Cost));

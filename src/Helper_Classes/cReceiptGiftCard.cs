@@ -1,7 +1,6 @@
 using System;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Persistence;
-using MercuryShield;
 using Model;
 
 namespace FrontEndV1_4.Helper_Classes {

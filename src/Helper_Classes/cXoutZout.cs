@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Web.Services;
 using System.Linq;
-using DevExpress.Printing;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
@@ -14,7 +13,6 @@ using MSEnum;
 
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 

@@ -6,8 +6,6 @@ using FrontEndV1_4.Filters;
 using IdeaBlade.Persistence;
 using Model;
 using FrontEndV1_4.Helper_Classes;
-using FrontEndV1_4.Accounting;
-using FrontEndV1_4.Accounts;
 
 namespace FrontEndV1_4.Reports
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Model;
 using IdeaBlade.Persistence;
+using FrontEndV1_4.Filters;
 
 
 namespace FrontEndV1_4.Reports

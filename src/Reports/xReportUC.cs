@@ -38,6 +38,16 @@ namespace FrontEndV1_4.Reports
         private System.ComponentModel.BackgroundWorker bgSalesByItem;
         private cSalesByItemResult salesByItemData;
         private Timer timerSalesByItem;
+
+        private xrEmpTopSales xrEmpTopSales = new xrEmpTopSales();
+        private xrInvOnHand xrInvOnHand = new xrInvOnHand();
+        private xrInvOnHandLetter xrInvOnHandLetter = new xrInvOnHandLetter();
+        private xrSalesByCatg xrSalesByCatg = new xrSalesByCatg();
+        private xrSalesByCatgLetter xrSalesByCatgLetter = new xrSalesByCatgLetter();
+        private xrSalesByDept xrSalesByDept = new xrSalesByDept();
+        private xrSalesByDeptLetter xrSalesByDeptLetter = new xrSalesByDeptLetter();
+        private xrSalesByItem xrSalesByItem = new xrSalesByItem();
+        private xrSalesByItemLetter xrSalesByItemLetter = new xrSalesByItemLetter();
         #endregion
 
         private DevExpress.XtraEditors.TileControl tileControl1;

@@ -369,5 +369,35 @@ namespace FrontEndV1_4.Reports
             labelTenCentCount.Text = currency + "0.10 Count";
             labelTwentyFiveCentCount.Text = currency + "0.25 Count";
         }
+
+        /// <summary>
+        /// Shows each counted denomination and its amount, the other amount counted, the total
+        /// counted and how far it is over (+) or short (-) of the tender total; returns that
+        /// over/short figure.
+        /// </summary>
+        private decimal SetDenominationAmounts(Model.Zout pData, decimal pTenders)
+        {
+            decimal[] lValues = { 1M, 5M, 10M, 20M, 50M, 100M, 0.01M, 0.05M, 0.10M, 0.25M };
+            object[] lCounts = { pData.OneCount, pData.FiveCount, pData.TenCount, pData.TwentyCount, pData.FiftyCount, pData.HundredCount,
+                pData.OneCentCount, pData.FiveCentCount, pData.TenCentCount, pData.TwentyFiveCentCount };
+            DevExpress.XtraReports.UI.XRLabel[] lCountLabels = { xOneCount, xFiveCount, xTenCount, xTwentyCount, xFiftyCount, xHundredCount,
+                xOneCentCount, xFiveCentCount, xTenCentCount, xTwentyfiveCount };
+            DevExpress.XtraReports.UI.XRLabel[] lAmountLabels = { xOneAmount, xFiveAmount, xTenAmount, xTwentyAmount, xFiftyAmount, xHundredAmount,
+                xOneCentAmount, xFiveCentAmount, xTenCentAmount, xTwentyFiveCentAmount };
+
+            decimal lCounted = cConvert.ToDecimal(pData.OtherCount);
+            for (int i = 0; i < lValues.Length; i++)
+            {
+                decimal lCount = cConvert.ToDecimal(lCounts[i]);
+                lCountLabels[i].Text = cConvert.ToString(lCount);
+                lAmountLabels[i].Text = cConvert.ToString(lCount * lValues[i]);
+                lCounted += lCount * lValues[i];
+            } //for
+            xOtherCount.Text = cConvert.ToString(cConvert.ToDecimal(pData.OtherCount));
+            xTotalCounted.Text = cConvert.ToString(lCounted);
+            decimal lOverShort = lCounted - pTenders;
+            xOverShort.Text = cConvert.ToString(lOverShort);
+            return lOverShort;
+        }
     }
 }

@@ -1,4 +1,3 @@
-using DevExpress.XtraBars.Alerter;
 
 namespace FrontEndV1_4.SalesForms
 {

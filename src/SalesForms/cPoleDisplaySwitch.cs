@@ -12,7 +12,6 @@ using DevExpress.XtraBars;
 
 using AuthorizeNet;
 
-using Transaction;
 
 using Model;
 

@@ -7,19 +7,10 @@ using Model;
 using FrontEndV1_4.Filters;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using cMessageBoxEX;
-using Model_Context;
-using cData;
-using pbsPrintCustSig;
 using IdeaBlade.Persistence;
 using IdeaBlade.Persistence.Rdb;
 using IdeaBlade.Util;
 using DevExpress.XtraPrinting;
-using FrontEndV1_4.DocumentExplorer;
-using cUpdateProcessing;
-using MercuryShield;
-using FrontEnd_Model_Context;
-using EntityManagerProvider;
 
 namespace FrontEndV1_4.SalesForms
 {

@@ -6,7 +6,6 @@ using FrontEndV1_4.Helper_Classes;
 using IdeaBlade.Util;
 using IdeaBlade.Persistence;
 using Model;
-using Transaction;
 
 namespace FrontEndV1_4.SalesForms
 {

@@ -6,7 +6,6 @@ using FrontEndV1_4.Reports;
 using FrontEndV1_4.SalesForms;
 using FrontEndV1_4.Settings;
 using System.Collections.Generic;
-using DevExpress.XtraPrinting.BarCode.Native;
 
 namespace FrontEndV1_4.Setup
 {

@@ -1,0 +1,48 @@
+using System.CodeDom.Compiler;
+using System.Configuration;
+using System.Runtime.CompilerServices;
+
+namespace FrontEndV1_4.Settings {
+    /// <summary>
+    /// Item lines printed on the receipt.
+    /// </summary>
+    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
+    public sealed partial class ReceiptSettings : ApplicationSettingsBase {
+
+        private static ReceiptSettings defaultInstance = ((ReceiptSettings)(ApplicationSettingsBase.Synchronized(new ReceiptSettings())));
+
+        public static ReceiptSettings Default {
+            get { return defaultInstance; }
+        }
+
+        [UserScopedSetting(), DefaultSettingValue("False")]
+        public bool PrintDescrip2 {
+            get { return ((bool)(this["PrintDescrip2"])); }
+            set { this["PrintDescrip2"] = value; }
+        }
+
+        [UserScopedSetting(), DefaultSettingValue("False")]
+        public bool PrintDescrip3 {
+            get { return ((bool)(this["PrintDescrip3"])); }
+            set { this["PrintDescrip3"] = value; }
+        }
+
+        [UserScopedSetting(), DefaultSettingValue("False")]
+        public bool PrintDescrip4 {
+            get { return ((bool)(this["PrintDescrip4"])); }
+            set { this["PrintDescrip4"] = value; }
+        }
+
+        [UserScopedSetting(), DefaultSettingValue("False")]
+        public bool PrintSize {
+            get { return ((bool)(this["PrintSize"])); }
+            set { this["PrintSize"] = value; }
+        }
+
+        [UserScopedSetting(), DefaultSettingValue("False")]
+        public bool PrintAttribute2 {
+            get { return ((bool)(this["PrintAttribute2"])); }
+            set { this["PrintAttribute2"] = value; }
+        }
+    }
+}
