@@ -344,6 +344,16 @@ CREATE TABLE "PackagesItem" (
 CREATE TABLE "SaleCouponHeader" (
     "Id" bigint NOT NULL,
     "CompanyCode" bigint,
+    "InvGroupId" bigint,
+    "Inactive" boolean DEFAULT false,
+    "Sunday" boolean,
+    "Monday" boolean,
+    "Tuesday" boolean,
+    "Wednesday" boolean,
+    "Thursday" boolean,
+    "Friday" boolean,
+    "Saturday" boolean,
+    "PriceLevel" bigint,
     "DisplayName" text,
     "UseValidation" boolean,
     "ValidationCode" text,
@@ -649,7 +659,6 @@ CREATE TABLE "SODetail" (
 CREATE TABLE "SOPayment" (
     "Id" bigint NOT NULL,
     "SOHeaderId" bigint,
-    "LocationId" text,
     "DateTime" timestamp,
     "TenderType" text,
     "OfflineCardType" text,
@@ -670,8 +679,6 @@ CREATE TABLE "ServiceDetail" (
 );
 CREATE TABLE "ServiceTender" (
     "Id" bigint NOT NULL,
-    "ServiceHeaderId" bigint,
-    "LocationId" text,
     "DateTime" timestamp,
     "TenderType" text,
     "OfflineCardType" text,

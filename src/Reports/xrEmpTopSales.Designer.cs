@@ -1,0 +1,58 @@
+using System.Drawing;
+using DevExpress.Utils;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+
+namespace FrontEndV1_4.Reports
+{
+    partial class xrEmpTopSales
+    {
+        #region Designer generated code
+        private void InitializeComponent()
+        {
+            this.xlTitle = new XRLabel { LocationFloat = new PointFloat(0F, 0F), SizeF = new SizeF(267F, 25F), Text = "Employee Top Sales" };
+            this.xlStore = new XRLabel { LocationFloat = new PointFloat(0F, 25F), SizeF = new SizeF(267F, 17F) };
+            this.xlDateRange = new XRLabel { LocationFloat = new PointFloat(0F, 42F), SizeF = new SizeF(267F, 17F) };
+            this.xrLabel1 = new XRLabel { LocationFloat = new PointFloat(0F, 75F), SizeF = new SizeF(130F, 17F), Text = "Employee" };
+            this.xrLabel2 = new XRLabel { LocationFloat = new PointFloat(130F, 75F), SizeF = new SizeF(57F, 17F), Text = "Receipts", TextAlignment = TextAlignment.TopRight };
+            this.xrLabel3 = new XRLabel { LocationFloat = new PointFloat(187F, 75F), SizeF = new SizeF(80F, 17F), Text = "Sales", TextAlignment = TextAlignment.TopRight };
+            this.xrLine1 = new XRLine { LocationFloat = new PointFloat(0F, 92F), SizeF = new SizeF(267F, 2F) };
+            this.xUserName = new XRLabel { LocationFloat = new PointFloat(0F, 0F), SizeF = new SizeF(130F, 17F) };
+            this.xReceiptCount = new XRLabel { LocationFloat = new PointFloat(130F, 0F), SizeF = new SizeF(57F, 17F), TextAlignment = TextAlignment.TopRight };
+            this.xTotal = new XRLabel { LocationFloat = new PointFloat(187F, 0F), SizeF = new SizeF(80F, 17F), TextAlignment = TextAlignment.TopRight };
+            this.xrLine2 = new XRLine { LocationFloat = new PointFloat(0F, 0F), SizeF = new SizeF(267F, 2F) };
+            this.xrLabel4 = new XRLabel { LocationFloat = new PointFloat(0F, 5F), SizeF = new SizeF(130F, 17F), Text = "Total" };
+            this.xlTotalCount = new XRLabel { LocationFloat = new PointFloat(130F, 5F), SizeF = new SizeF(57F, 17F), TextAlignment = TextAlignment.TopRight };
+            this.xlTotal = new XRLabel { LocationFloat = new PointFloat(187F, 5F), SizeF = new SizeF(80F, 17F), TextAlignment = TextAlignment.TopRight };
+            this.ReportHeader = new ReportHeaderBand { HeightF = 100F };
+            this.ReportHeader.Controls.AddRange(new XRControl[] { this.xlTitle, this.xlStore, this.xlDateRange, this.xrLabel1, this.xrLabel2, this.xrLabel3, this.xrLine1 });
+            this.Detail = new DetailBand { HeightF = 17F };
+            this.Detail.Controls.AddRange(new XRControl[] { this.xUserName, this.xReceiptCount, this.xTotal });
+            this.ReportFooter = new ReportFooterBand { HeightF = 25F };
+            this.ReportFooter.Controls.AddRange(new XRControl[] { this.xrLine2, this.xrLabel4, this.xlTotalCount, this.xlTotal });
+            this.Bands.AddRange(new Band[] { this.ReportHeader, this.Detail, this.ReportFooter });
+            this.Margins = new System.Drawing.Printing.Margins(0, 0, 50, 100);
+            this.PageWidth = 267;
+            this.PaperKind = System.Drawing.Printing.PaperKind.Custom;
+        }
+        #endregion
+
+        private ReportHeaderBand ReportHeader;
+        private DetailBand Detail;
+        private ReportFooterBand ReportFooter;
+        private XRLabel xlTitle;
+        private XRLabel xlStore;
+        private XRLabel xlDateRange;
+        private XRLabel xrLabel1;
+        private XRLabel xrLabel2;
+        private XRLabel xrLabel3;
+        private XRLabel xrLabel4;
+        private XRLine xrLine1;
+        private XRLine xrLine2;
+        private XRLabel xUserName;
+        private XRLabel xReceiptCount;
+        private XRLabel xTotal;
+        private XRLabel xlTotalCount;
+        private XRLabel xlTotal;
+    }
+}
