@@ -102,9 +102,7 @@ namespace FrontEndV1_4.Helper_Classes
         /// </summary>
         public static void RemoveUnchangedEntities()
         {
-            DataSet lCache = Form1.mPersMgr.GetNullEntity<Model.Employee>().Table.DataSet;
-            foreach (DataTable lTable in lCache.Tables)
-                RemoveEntities(lTable.Rows.Cast<Entity>().Where(e => e.RowState == DataRowState.Unchanged).ToList());
+            Form1.mPersMgr.RemoveEntities(DataRowState.Unchanged);
         }
         #endregion
     }

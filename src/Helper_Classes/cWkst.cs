@@ -25,10 +25,10 @@ namespace FrontEndV1_4.Helper_Classes
         {
             get
             {
-                try { return cCompany.currentWkst.DrawerIsOpen == true; }
+                try { return getWkst().DrawerIsOpen == true; }
                 catch { return false; }
             }
-            set { cCompany.currentWkst.DrawerIsOpen = value; }
+            set { getWkst().DrawerIsOpen = value; }
         }
 
         /// <summary>
@@ -38,10 +38,10 @@ namespace FrontEndV1_4.Helper_Classes
         {
             get
             {
-                try { return cConvert.ToDecimal(cCompany.currentWkst.DrawerOpenAmount); }
+                try { return cConvert.ToDecimal(getWkst().DrawerOpenAmount); }
                 catch { return 0; }
             }
-            set { cCompany.currentWkst.DrawerOpenAmount = value; }
+            set { getWkst().DrawerOpenAmount = value; }
         }
 
         public static decimal DrawerOpenAmt
@@ -67,10 +67,21 @@ namespace FrontEndV1_4.Helper_Classes
         public static void Save()
         {
             EntityList<Entity> lList = new EntityList<Entity>();
-            lList.Add(cCompany.currentWkst);
+            lList.Add(getWkst());
             cPersMgr.SaveChanges_base(lList);
         }
         #endregion
+
+        /// <summary>
+        /// This workstation's row, read through the shared manager (a new receipt clears unchanged
+        /// entities from the cache, so the row is looked up each time; pending changes stay cached).
+        /// </summary>
+        private static CompanyLocation getWkst()
+        {
+            RdbQuery lQuery = new RdbQuery(typeof(CompanyLocation));
+            lQuery.AddClause(CompanyLocationDataRow.LocationIdEntityColumn, EntityQueryOp.EQ, cCompany.LocationId);
+            return cPersMgr.GetEntity<CompanyLocation>(lQuery, QueryStrategy.Normal);
+        }
 
         #region - Z-out -
         /// <summary>

@@ -1,0 +1,26 @@
+// Job 1: the program started as a new user would. The licence check's stand-in refuses, and the
+// program closes by itself.
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void Start_IsRefusedByTheLicenceCheckAndCloses()
+        {
+            string lRoot = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
+            var lInfo = new ProcessStartInfo("bash", "start.sh") { WorkingDirectory = lRoot, UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process lProcess = Process.Start(lInfo))
+            {
+                string lOutput = lProcess.StandardOutput.ReadToEnd();
+                Assert.True(lProcess.WaitForExit(120000), "the program did not close by itself");
+                Assert.Equal(0, lProcess.ExitCode);
+            }
+            Assert.True(Directory.Exists(Path.Combine(lRoot, "src/bin/Debug/net48", @"C:\ProgramData\DaldaRix\Logs\HeadOfficev1_4\")));
+        }
+    }
+}
