@@ -6,6 +6,8 @@ cd "$(dirname "$0")"
 bin=src/bin/Debug/net48
 [ -f $bin/FrontEndV1_4.exe ] || dotnet build FrontEndV1_4.sln -nologo -v:q
 cd $bin
+# Form1 starts Validation.exe by name: Mono looks for it on the PATH, so the program's folder goes there.
+export PATH="$PWD:$PATH"
 # The log folder Form1_Load cleans (cCompany.logFilePath): on Linux one relative folder name, made as an installer would.
 mkdir -p 'C:\ProgramData\DaldaRix\Logs\HeadOfficev1_4\'
 exec mono FrontEndV1_4.exe

@@ -72,7 +72,7 @@ namespace DevExpress.XtraTab
         /// </summary>
         public XtraTabPage SelectedTabPage
         {
-            get { return SelectedTab as XtraTabPage; }
+            get { return SelectedIndex >= 0 && SelectedIndex < TabPages.Count ? TabPages[SelectedIndex] as XtraTabPage : null; }
             set
             {
                 if (value != null && !TabPages.Contains(value)) mPending = value;
