@@ -10,4 +10,7 @@ cd $bin
 export PATH="$PWD:$PATH"
 # The log folder Form1_Load cleans (cCompany.logFilePath): on Linux one relative folder name, made as an installer would.
 mkdir -p 'C:\ProgramData\DaldaRix\Logs\HeadOfficev1_4\'
+# The DataCap listener's folder (cDataCap_64Bit): the copy lands in the folder named with backslashes,
+# and Mono starts it through the same path with slashes, so both names lead to one folder.
+mkdir -p 'C:\ProgramData\RealTimePOS' C:/ProgramData && ln -sfn '../../C:\ProgramData\RealTimePOS' C:/ProgramData/RealTimePOS
 exec mono FrontEndV1_4.exe
