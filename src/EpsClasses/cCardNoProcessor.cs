@@ -40,7 +40,7 @@ namespace FrontEndV1_4.EpsClasses
             response.CardNum = CardNum;
             response.AuthCode = "######";
             response.CardType = ctype;
-            response.Code = damount != 0 ? "1" : "3";
+            response.Code = "1";
             response.ReasonCode = "1";
             response.Amount = damount.ToString();
             response.TransId = "000000";
