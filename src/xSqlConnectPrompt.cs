@@ -152,7 +152,10 @@ namespace FrontEndV1_4
             DataTable dt = new DataTable();
             // GetDataSources browses the network and can take several seconds, during which the
             // form is not yet shown.
-            dt = SqlDataSourceEnumerator.Instance.GetDataSources();
+            // Mono has no SQL Server browser (NotImplementedException): the list stays empty and the
+            // server name is typed in.
+            try { dt = SqlDataSourceEnumerator.Instance.GetDataSources(); }
+            catch (NotImplementedException) { }
             foreach (DataRow dRow in dt.Rows)
             {
                 String strServer = "";
