@@ -21,7 +21,7 @@ namespace FrontEndV1_4.Prompts
             LabelControl lLabel = new LabelControl();
             lLabel.Font = new System.Drawing.Font(this.Font.FontFamily, 18F);
             lLabel.Location = new System.Drawing.Point(12, 15);
-            lLabel.Text = "Change Due: " + cConvert.ToString(cConvert.ToDecimal(pChangeDue, 2));
+            lLabel.Text = "Change Due: " + cConvert.ToString(cConvert.ToDecimal(Math.Abs(pChangeDue), 2));
 
             SimpleButton lButton = new SimpleButton();
             lButton.Location = new System.Drawing.Point(100, 70);

@@ -52,7 +52,7 @@ namespace FrontEndV1_4.SalesForms
             lTotals.Add(cReportLayout.Line("Total", pHeader.Total));
             if (!string.IsNullOrEmpty(pHeader.TenderType1)) lTotals.Add(cReportLayout.Line(pHeader.TenderType1, pHeader.TenderType1Amt));
             lTotals.Add(cReportLayout.Line("Total Payments", pHeader.PaymentAmt));
-            lTotals.Add(cReportLayout.Line("Change", pHeader.ChangeDue));
+            lTotals.Add(cReportLayout.Line("Change", Math.Abs(pHeader.ChangeDue)));
             xlTotals.Text = string.Join(Environment.NewLine, lTotals);
 
             // Card payments: card, amount, approval and reference; the merchant copy adds the

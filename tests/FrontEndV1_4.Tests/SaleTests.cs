@@ -1,0 +1,285 @@
+// Jobs 4 (ring up items), 6 (discounts, return, notes, tax rate), 7 (tender cash with change) and
+// 9 (hold, recall, cancel), on the sales screen reached by logging in, and the rules they rest on.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using FrontEndV1_4.Helper_Classes;
+using FrontEndV1_4.SalesForms;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("pos")]
+    public class SaleTests
+    {
+        private readonly PosFixture mFx;
+        public SaleTests(PosFixture pFx) { mFx = pFx; }
+
+        #region - Steps -
+        /// <summary>Logs in with the drawer open, runs the steps on the sales screen, then cancels the receipt and logs out.</summary>
+        private void Session(string pUser, string pPassword, Action<xSalesScreen> pSteps)
+        {
+            Ui.Run(() =>
+            {
+                mFx.SetDrawer(true, 100m);
+                mFx.Login(pUser, pPassword);
+                xSalesScreen lScreen = Ui.Field<xSalesScreen>(mFx.Tabs.SelectedTabPage, "mTabPage");
+                try { pSteps(lScreen); }
+                finally
+                {
+                    if (Doc(lScreen).ReceiptHeader != null) AnswerMessage("Yes");
+                    lScreen.CancelReceipt();
+                    mFx.Logout();
+                }
+            });
+        }
+
+        private static cDocHeaderTemp Doc(xSalesScreen pScreen) { return Ui.Field<cDocHeaderTemp>(pScreen, "docHeader"); }
+
+        private static string Text(xSalesScreen pScreen, string pName) { return Ui.Field<TextEdit>(pScreen, pName).Text; }
+
+        /// <summary>Scans a barcode into the barcode box, ending with Enter as the scanner does.</summary>
+        private static void Scan(xSalesScreen pScreen, string pBarcode)
+        {
+            TextEdit lBox = Ui.Field<TextEdit>(pScreen, "textBarcode");
+            lBox.Text = pBarcode;
+            Ui.Call(pScreen, "textBarcode_KeyPress", lBox, new KeyPressEventArgs('\r'));
+        }
+
+        private static TileItemEventArgs Tile() { return new TileItemEventArgs(); }
+
+        /// <summary>Opens the Options tile and presses the given tile of xSalesOptions.</summary>
+        private static void Option(xSalesScreen pScreen, string pTileHandler)
+        {
+            Ui.WhenShown<xSalesOptions>(f => Ui.Call(f, pTileHandler, null, Tile()));
+            Ui.Call(pScreen, "tileOptions_ItemClick", null, Tile());
+        }
+
+        /// <summary>Presses the given button of the next message box.</summary>
+        private static void AnswerMessage(string pButton)
+        {
+            var lTimer = new Timer { Interval = 50 };
+            lTimer.Tick += (s, e) =>
+            {
+                Form lBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (lBox == null) return;
+                lTimer.Dispose();
+                ((Button)Ui.Find(lBox, c => c is Button && c.Text.Replace("&", "") == pButton)).PerformClick();
+            };
+            lTimer.Start();
+        }
+
+        /// <summary>Ends an edit of the first line's cell, as the grid reports it.</summary>
+        private static void EditCell(xSalesScreen pScreen, string pColumn, decimal pValue)
+        {
+            var lGrid = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(pScreen, "mDocDetailGV");
+            lGrid.FocusedRowHandle = 0;
+            var lColumn = Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(pScreen, pColumn);
+            Ui.Call(pScreen, "mDocDetailGV_CellValueChanged", lGrid, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(0, lColumn, pValue));
+        }
+
+        /// <summary>Presses the Cash tile of the tender form and types the amount handed over.</summary>
+        private static void PayCash(xTenderForm pTenders, string pAmount)
+        {
+            Ui.WhenShown<Prompts.xCashAmtPrompt>(a =>
+            {
+                Ui.Field<TextEdit>(a, "textAmount").Text = pAmount;
+                // OK is a handler of the base prompt, xOpenAmount.
+                typeof(Prompts.xOpenAmount).GetMethod("buttonOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(a, new object[] { null, EventArgs.Empty });
+            });
+            Ui.Press(pTenders, "Cash");
+        }
+
+        private static decimal OnHand(long pItem)
+        {
+            return (decimal)PosFixture.Scalar("SELECT \"LocationOHQty\" FROM \"InvStoreQuantity\" WHERE \"ItemNum\" = @p0 AND \"InvGroupId\" = @p1", pItem, PosFixture.Store);
+        }
+        #endregion
+
+        [Fact]
+        public void RingUp_ScannedBarcodes_AddLinesAndTotalsWithTax()
+        {
+            Session("manager", "secret", lScreen =>
+            {
+                Scan(lScreen, "1000");
+                Scan(lScreen, "1020");
+                Scan(lScreen, "1020");
+
+                cDocHeaderTemp lDoc = Doc(lScreen);
+                Assert.Equal(1m, lDoc.DetailList.Where(d => d.ItemNum == 100).Sum(d => d.Quantity));
+                Assert.Equal(2m, lDoc.DetailList.Where(d => d.ItemNum == 102).Sum(d => d.Quantity));
+                Assert.Equal("25.00", Text(lScreen, "textSubTotal"));
+                Assert.Equal("2.00", Text(lScreen, "textTax"));
+                Assert.Equal("27.00", Text(lScreen, "textTotal"));
+                Assert.Equal("", Text(lScreen, "textBarcode"));
+            });
+        }
+
+        [Fact]
+        public void LineDiscount_WithinFloorApplies_OverFloorNeedsAManager()
+        {
+            Session("clerk", "clerk1", lScreen =>
+            {
+                Scan(lScreen, "1000");
+                cDocDetailTemp lLine = Doc(lScreen).DetailList[0];
+                Action<decimal> lSetDisc = p =>
+                {
+                    lLine.DiscPerc = p;
+                    EditCell(lScreen, "colDiscPerc", p);
+                };
+
+                lSetDisc(5m);
+                Assert.Equal(19m, lLine.Price);
+
+                // 30% is past the clerk's 10%: the override is refused by cancelling, leaving the floor.
+                Ui.WhenShown<Prompts.xDiscountOverride>(f => f.Close());
+                lSetDisc(30m);
+                Assert.Equal(18m, lLine.Price);
+
+                // The manager signs in to grant it.
+                Ui.WhenShown<Prompts.xDiscountOverride>(f =>
+                {
+                    Ui.Field<TextEdit>(f, "textUsername").Text = "manager";
+                    Ui.Field<TextEdit>(f, "textPassword").Text = "secret";
+                    Ui.Call(f, "buttonOk_Click", null, EventArgs.Empty);
+                });
+                lSetDisc(30m);
+                Assert.Equal(14m, lLine.Price);
+                Assert.Equal("15.12", Text(lScreen, "textTotal"));
+            });
+        }
+
+        [Fact]
+        public void Options_ReturnNotesAndExemptTax_ChangeTheReceipt()
+        {
+            Session("manager", "secret", lScreen =>
+            {
+                Option(lScreen, "tileMarkReturn_ItemClick");
+                Scan(lScreen, "1010");
+                Assert.Equal(1, Doc(lScreen).DocType);
+                Assert.Equal(-1m, Doc(lScreen).DetailList[0].Quantity);
+                Assert.Equal("-16.20", Text(lScreen, "textTotal"));
+
+                Ui.WhenShown<xDocNotes>(f =>
+                {
+                    Ui.Field<TextEdit>(f, "textNotes1").Text = "Box damaged";
+                    Ui.Call(f, "buttonSave_Click", null, EventArgs.Empty);
+                });
+                Option(lScreen, "tileDocNotes_ItemClick");
+                Assert.Equal("Box damaged", Doc(lScreen).Notes1);
+
+                Ui.WhenShown<Prompts.xTaxGroupPrompt>(f => Ui.Press(f, "Exempt"));
+                Option(lScreen, "tileSetTaxRate_ItemClick");
+                Assert.Equal("0.00", Text(lScreen, "textTax"));
+                Assert.Equal("-15.00", Text(lScreen, "textTotal"));
+            });
+        }
+
+        [Fact]
+        public void TenderCash_WithChange_SavesTheReceiptReducesStockAndPrints()
+        {
+            Session("manager", "secret", lScreen =>
+            {
+                decimal lBefore = OnHand(100);
+                int lPrinted = Directory.Exists(mFx.SpoolFolder) ? Directory.GetFiles(mFx.SpoolFolder).Length : 0;
+                Scan(lScreen, "1000");
+                long lNum = Doc(lScreen).DocNum;
+                string lChange = "";
+
+                Ui.WhenShown<xTenderForm>(t =>
+                {
+                    PayCash(t, "30");
+                    Ui.WhenShown<Prompts.xChangeDue>(c => { lChange = Ui.Find(c, x => x is LabelControl).Text; c.Close(); });
+                    Ui.Call(t, "buttonAccept_Click", null, EventArgs.Empty);
+                });
+                Ui.Call(lScreen, "scTender_ItemClick", null, null);
+
+                Assert.Equal("Change Due: 8.40", lChange);
+                Assert.Equal(21.60m, PosFixture.Scalar("SELECT \"Total\" FROM \"ReceiptHeader\" WHERE \"ReceiptNum\" = @p0 AND \"ReceiptType\" = 0", lNum));
+                Assert.Equal(1L, PosFixture.Scalar("SELECT COUNT(*) FROM \"ReceiptDetail\" WHERE \"ReceiptNum\" = @p0 AND \"ItemNum\" = 100", lNum));
+                Assert.Equal(21.60m, PosFixture.Scalar("SELECT SUM(\"Amount\") FROM \"ReceiptTender\" WHERE \"ReceiptNum\" = @p0", lNum));
+                Assert.Equal(lBefore - 1, OnHand(100));
+                Assert.Equal(-1m, PosFixture.Scalar("SELECT \"Quantity\" FROM \"InvQtyAudit\" WHERE \"ItemNum\" = 100 ORDER BY \"Id\" DESC LIMIT 1"));
+                string[] lFiles = Directory.GetFiles(mFx.SpoolFolder).OrderBy(f => File.GetLastWriteTime(f)).ToArray();
+                Assert.True(lFiles.Length > lPrinted);
+                string lReceipt = File.ReadAllText(lFiles.Last());
+                Assert.Contains("Claw Hammer", lReceipt);
+                Assert.Matches(@"Change\s+8\.40", lReceipt);
+                Assert.NotEqual(lNum, Doc(lScreen).DocNum);
+            });
+        }
+
+        [Fact]
+        public void HoldRecallCancel_KeepsTheSaleOnRecord()
+        {
+            Session("manager", "secret", lScreen =>
+            {
+                Scan(lScreen, "1010");
+                long lNum = Doc(lScreen).DocNum;
+
+                Option(lScreen, "tileRecall_ItemClick");
+                Assert.Equal(5L, PosFixture.Scalar("SELECT \"ReceiptType\" FROM \"ReceiptHeader\" WHERE \"ReceiptNum\" = @p0", lNum));
+                Assert.Empty(Doc(lScreen).DetailList);
+
+                Ui.WhenShown<xRecallSale>(f => { Ui.Pump(100); Ui.Call(f, "buttonRecall_Click", null, EventArgs.Empty); });
+                Option(lScreen, "tileRecall_ItemClick");
+                Assert.Equal(lNum, Doc(lScreen).DocNum);
+                Assert.Equal(101L, Doc(lScreen).DetailList.Single().ItemNum);
+                Assert.Equal("16.20", Text(lScreen, "textTotal"));
+
+                AnswerMessage("Yes");
+                Ui.Call(lScreen, "scCancelReceipt_ItemClick", null, null);
+                Assert.Equal(2L, PosFixture.Scalar("SELECT \"ReceiptType\" FROM \"ReceiptHeader\" WHERE \"ReceiptNum\" = @p0", lNum));
+                Assert.Empty(Doc(lScreen).DetailList);
+            });
+        }
+
+        [Fact]
+        public void SellBelowOnHandOff_CapsALineQuantityAtTheStockOnHand()
+        {
+            bool lOld = Settings.TerminalSettings.Default.SellBelowOnHand;
+            Settings.TerminalSettings.Default.SellBelowOnHand = false;
+            try
+            {
+                Session("manager", "secret", lScreen =>
+                {
+                    Scan(lScreen, "1010");
+                    cDocDetailTemp lLine = Doc(lScreen).DetailList[0];
+                    lLine.Quantity = 50;
+                    EditCell(lScreen, "colQuantity", 50m);
+                    Assert.Equal(OnHand(101), lLine.Quantity);
+                });
+            }
+            finally { Settings.TerminalSettings.Default.SellBelowOnHand = lOld; }
+        }
+
+        [Fact]
+        public void Tender_NotPaidInFull_IsRefusedAndNothingSaved()
+        {
+            Session("manager", "secret", lScreen =>
+            {
+                Scan(lScreen, "1000");
+                long lNum = Doc(lScreen).DocNum;
+                bool lStillOpen = false, lAcceptEnabled = true;
+
+                Ui.WhenShown<xTenderForm>(t =>
+                {
+                    PayCash(t, "10");
+                    Ui.Call(t, "buttonAccept_Click", null, EventArgs.Empty);
+                    lStillOpen = t.Visible;
+                    lAcceptEnabled = Ui.Field<SimpleButton>(t, "buttonAccept").Enabled;
+                    Ui.Call(t, "buttonCancel_Click", null, EventArgs.Empty);
+                });
+                Ui.Call(lScreen, "scTender_ItemClick", null, null);
+
+                Assert.True(lStillOpen);
+                Assert.False(lAcceptEnabled);
+                Assert.Equal(0L, PosFixture.Scalar("SELECT COUNT(*) FROM \"ReceiptHeader\" WHERE \"ReceiptNum\" = @p0", lNum));
+                Assert.Equal(lNum, Doc(lScreen).DocNum);
+            });
+        }
+    }
+}
