@@ -1,0 +1,242 @@
+// Jobs 12 (time clock), 14 (X-out, Z-out), 17 (receive misc, pick
+// ticket / PO, labels) and 18 (terminal settings saved), reached from the sales screen's
+// options and the manager menu as a manager with the drawer open.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using FrontEndV1_4.Helper_Classes;
+using Xunit;
+
+namespace FrontEndV1_4.Tests
+{
+    [Collection("pos")]
+    public class BackOfficeTests
+    {
+        private readonly PosFixture mFx;
+        public BackOfficeTests(PosFixture pFx) { mFx = pFx; }
+
+        #region - Steps -
+        private SalesForms.xSalesScreen SalesScreen { get { return Ui.Field<SalesForms.xSalesScreen>(mFx.Tabs.SelectedTabPage, "mTabPage"); } }
+
+        private void LoginManager()
+        {
+            mFx.SetDrawer(true, 100m);
+            mFx.Login("manager", "secret");
+        }
+
+        /// <summary>Scans the barcodes on the sales screen and pays the exact amount in cash.</summary>
+        private void CashSale(params string[] pBarcodes)
+        {
+            SalesForms.xSalesScreen lScreen = SalesScreen;
+            foreach (string lBarcode in pBarcodes)
+            {
+                Ui.Field<TextEdit>(lScreen, "textBarcode").Text = lBarcode;
+                Ui.Call(lScreen, "textBarcode_KeyPress", null, new KeyPressEventArgs('\r'));
+            } //foreach
+            Ui.WhenShown<SalesForms.xTenderForm>(t =>
+            {
+                Ui.WhenShown<Prompts.xCashAmtPrompt>(p => Ui.Press(p, "Exact"));
+                Ui.Press(t, "Cash");
+                Ui.Click(t, "buttonAccept_Click");
+            });
+            Ui.WhenShown<Prompts.xChangeDue>(c => c.Close());
+            Ui.Call(lScreen, "tileTenders_ItemClick", null, new TileItemEventArgs());
+        }
+
+        /// <summary>Opens the sales options and clicks the tile handler given.</summary>
+        private void Option(string pTileHandler)
+        {
+            Ui.WhenShown<SalesForms.xSalesOptions>(o => Ui.Call(o, pTileHandler, null, new TileItemEventArgs()));
+            Ui.Call(SalesScreen, "tileOptions_ItemClick", null, new TileItemEventArgs());
+        }
+
+        /// <summary>Manager Menu tile on the sales screen, then Form1's timer shows the menu.</summary>
+        private Setup.xManagerMenuTab ManagerMenu()
+        {
+            Ui.Call(SalesScreen, "tileManagerMenu_ItemClick", null, new TileItemEventArgs());
+            mFx.Call("timerMain_Tick", null, EventArgs.Empty);
+            return Assert.IsType<Setup.xManagerMenuTab>(mFx.Tabs.SelectedTabPage);
+        }
+
+        /// <summary>Clicks the tile or button with this text under pRoot (the form need not be on screen).</summary>
+        private static void Tap(Control pRoot, string pText)
+        {
+            Control lControl = Ui.Find(pRoot, c => (c is TileItem ? ((TileItem)c).Text : c is SimpleButton ? c.Text : null) == pText);
+            Assert.True(lControl != null, "no " + pText);
+            Ui.Call(lControl, "OnClick", EventArgs.Empty);
+        }
+
+        /// <summary>Runs the action and returns the text of each page it spooled, by report name.</summary>
+        private List<string> Spooled(string pReport, Action pAction)
+        {
+            Directory.CreateDirectory(mFx.SpoolFolder);
+            var lBefore = new HashSet<string>(Directory.GetFiles(mFx.SpoolFolder));
+            pAction();
+            return Directory.GetFiles(mFx.SpoolFolder).Where(f => !lBefore.Contains(f) && Path.GetFileName(f).Contains("-" + pReport))
+                .OrderBy(f => f).Select(File.ReadAllText).ToList();
+        }
+
+        private static decimal OnHand(long pItem, long pStore)
+        {
+            return Convert.ToDecimal(PosFixture.Scalar("SELECT COALESCE(SUM(\"LocationOHQty\"), 0) FROM \"InvStoreQuantity\" WHERE \"ItemNum\" = @p0 AND \"InvGroupId\" = @p1", pItem, pStore));
+        }
+
+        private void Finish()
+        {
+            Form1.checkCashDrawer = false;
+            mFx.SetDrawer(true, 100m);
+            mFx.Logout();
+        }
+        #endregion
+
+        [Fact]
+        public void TimeClock_ClockInThenOut_RecordsBothTimes()
+        {
+            Ui.Run(() =>
+            {
+                LoginManager();
+                long lLast = Convert.ToInt64(PosFixture.Scalar("SELECT COALESCE(MAX(\"Id\"), 0) FROM \"TimeClock\""));
+                bool lInFirst = false, lOutAfterIn = false;
+                Ui.WhenShown<EmpForms.xTimeClock>(f =>
+                {
+                    lInFirst = Ui.Field<SimpleButton>(f, "buttonClockIn").Enabled && !Ui.Field<SimpleButton>(f, "buttonClockOut").Enabled;
+                    Ui.Click(f, "buttonClockIn_Click");
+                    lOutAfterIn = Ui.Field<SimpleButton>(f, "buttonClockOut").Enabled && !Ui.Field<SimpleButton>(f, "buttonClockIn").Enabled;
+                    Ui.Click(f, "buttonClockOut_Click");
+                    Ui.Click(f, "buttonClose_Click");
+                });
+                Option("tileTimeClock_ItemClick");
+
+                Assert.True(lInFirst);
+                Assert.True(lOutAfterIn);
+                Assert.Equal(1L, PosFixture.Scalar("SELECT COUNT(*) FROM \"TimeClock\" WHERE \"Id\" > @p0 AND \"EmployeeId\" = 1 AND \"CheckIn\" IS NOT NULL AND \"CheckOut\" >= \"CheckIn\"", lLast));
+                Finish();
+            });
+        }
+
+        [Fact]
+        public void XoutZout_AfterACashSale_PrintsTotalsSavesZoutAndClosesTheDrawer()
+        {
+            Ui.Run(() =>
+            {
+                LoginManager();
+                string lXoutBefore = Assert.Single(Spooled("xrXout", () => Option("tileXout_ItemClick")));
+                CashSale("1000");   // $20 + 8% tax = $21.60 cash
+                string lXout = Assert.Single(Spooled("xrXout", () => Option("tileXout_ItemClick")));
+                Assert.Equal(21.60m, Figure(lXout, "Cash") - Figure(lXoutBefore, "Cash"));
+                Assert.Equal(1.60m, Figure(lXout, "Tax") - Figure(lXoutBefore, "Tax"));
+                Assert.Equal(1m, Figure(lXout, "Units Sold") - Figure(lXoutBefore, "Units Sold"));
+
+                long lZouts = (long)PosFixture.Scalar("SELECT COUNT(*) FROM \"Zout\"");
+                bool lFlag = false;
+                List<string> lZout = Spooled("xrZout", () =>
+                {
+                    Ui.WhenShown<SalesForms.xZoutForm>(z =>
+                    {
+                        Ui.Click(z, "buttonAccept_Click");
+                        lFlag = Form1.checkCashDrawer;
+                        Form1.checkCashDrawer = false;   // the open-drawer prompt is job 3's test
+                    });
+                    Option("tileZout_ItemClick");
+                });
+
+                Assert.Equal(lZouts + 1, PosFixture.Scalar("SELECT COUNT(*) FROM \"Zout\""));
+                Assert.True(Convert.ToDecimal(PosFixture.Scalar("SELECT \"CashTotal\" FROM \"Zout\" ORDER BY \"Id\" DESC LIMIT 1")) >= 21.60m);
+                Assert.Equal(false, PosFixture.Scalar("SELECT \"DrawerIsOpen\" FROM \"CompanyLocation\" WHERE \"LocationId\" = @p0", PosFixture.Wkst));
+                Assert.True(lFlag);
+                Assert.True(Figure(Assert.Single(lZout), "Cash") >= 21.60m);
+                Finish();
+            });
+        }
+
+        [Fact]
+        public void Zout_DrawerClosed_IsRefusedWithNothingSaved()
+        {
+            Ui.Run(() =>
+            {
+                LoginManager();
+                mFx.SetDrawer(false, 0m);
+                long lZouts = (long)PosFixture.Scalar("SELECT COUNT(*) FROM \"Zout\"");
+                var lMessages = new List<string>();
+                using (Ui.CloseMessages(lMessages)) Option("tileZout_ItemClick");
+
+                Assert.Contains("The Cash Drawer must be opened first", lMessages);
+                Assert.Equal(lZouts, PosFixture.Scalar("SELECT COUNT(*) FROM \"Zout\""));
+                Finish();
+            });
+        }
+
+        [Fact]
+        public void ReceiveMisc_AcceptAddsStockPrintsPickTicketPoAndLabels()
+        {
+            Ui.Run(() =>
+            {
+                PosFixture.Exec(PosFixture.ConnString, "INSERT INTO \"Vendor\" (\"VendorCode\", \"CompanyCode\", \"Company\", \"VendorAbvName\", \"Inactive\") VALUES ('ACME', @p0, 'Acme Supply', 'ACME', false) ON CONFLICT DO NOTHING", PosFixture.Company);
+                LoginManager();
+                decimal lStock = OnHand(102, PosFixture.Store);
+                long lReceipts = (long)PosFixture.Scalar("SELECT COUNT(*) FROM \"ReceivingHeader\"");
+                bool lLockedWithoutVendor = false;
+                List<string> lLabels = null, lPick = null, lPo = null;
+                Ui.WhenShown<PurchaseForms.xReceiveMisc>(f =>
+                {
+                    lLockedWithoutVendor = !Ui.Field<SimpleButton>(f, "buttonAccept").Enabled;
+                    Ui.Field<LookUpEdit>(f, "lookupVendor").EditValue = "ACME";
+                    Ui.Field<TextEdit>(f, "textBarcode").Text = "1020";
+                    Ui.Field<TextEdit>(f, "textQuantity").Text = "12";
+                    Ui.Click(f, "buttonAddItem_Click");
+                    Ui.WhenShown<Labels.xLabelMulti>(l => Ui.Click(l, "buttonPrint_Click"));
+                    lLabels = Spooled("XtraReport", () => Ui.Click(f, "buttonPrintLabels_Click"));
+                    Ui.Field<CheckEdit>(f, "checkPickTicket").Checked = true;
+                    Ui.Field<CheckEdit>(f, "checkPrintOnReceive").Checked = true;
+                    lPo = Spooled("xrPurchaseOrder", () => lPick = Spooled("xrPickTicket", () => Ui.Click(f, "buttonAccept_Click")));
+                });
+                Tap(ManagerMenu(), "Receive Misc");
+
+                Assert.True(lLockedWithoutVendor);
+                Assert.Equal(lStock + 12, OnHand(102, PosFixture.Store));
+                Assert.Equal(lReceipts + 1, PosFixture.Scalar("SELECT COUNT(*) FROM \"ReceivingHeader\""));
+                Assert.Equal("ACME", PosFixture.Scalar("SELECT \"VendorCode\" FROM \"ReceivingHeader\" ORDER BY \"Id\" DESC LIMIT 1"));
+                Assert.Matches(@"SEED-1 +Tomato Seeds +12", Assert.Single(lPick));
+                Assert.Matches(@"SEED-1 +Tomato Seeds +12 +1\.00 +12\.00", Assert.Single(lPo));
+                Assert.Equal(12, System.Text.RegularExpressions.Regex.Matches(Assert.Single(lLabels), "Tomato Seeds").Count);   // a label per unit
+                Tap(mFx.Tabs.SelectedTabPage, "Close");
+                mFx.Call("timerMain_Tick", null, EventArgs.Empty);
+                Finish();
+            });
+        }
+
+        [Fact]
+        public void TerminalSettings_SaveKeepsTheChange()
+        {
+            Ui.Run(() =>
+            {
+                LoginManager();
+                bool lWas = Settings.TerminalSettings.Default.ConsolidateLikeItems;
+                Ui.WhenShown<Setup.xConfigTerm>(f =>
+                {
+                    Ui.Field<CheckEdit>(f, "checkConsolidateLikeItems").Checked = !lWas;
+                    Ui.Click(f, "buttonSave_Click");
+                });
+                Tap(ManagerMenu(), "Terminal Settings");
+
+                Assert.Equal(!lWas, Settings.TerminalSettings.Default.ConsolidateLikeItems);
+                Settings.TerminalSettings.Default.ConsolidateLikeItems = lWas;
+                Settings.TerminalSettings.Default.Save();
+                Tap(mFx.Tabs.SelectedTabPage, "Close");
+                mFx.Call("timerMain_Tick", null, EventArgs.Empty);
+                Finish();
+            });
+        }
+
+        /// <summary>The last number on the page's line holding pLabel (0 when there is none).</summary>
+        private static decimal Figure(string pPage, string pLabel)
+        {
+            string lLine = pPage.Split('\n').FirstOrDefault(l => l.Contains(pLabel));
+            if (lLine == null) return 0m;
+            return decimal.Parse(System.Text.RegularExpressions.Regex.Matches(lLine, @"-?[\d,]*\.?\d+").Cast<System.Text.RegularExpressions.Match>().Last().Value.Replace(",", ""));
+        }
+    }
+}
