@@ -40,6 +40,11 @@ namespace FrontEndV1_4.Filters
         /// </summary>
         public static cFilters ShowForm()
         {
+            // The report tiles ask for their filter from a BackgroundWorker: the dialog is shown on
+            // the thread of the program's open window.
+            Form lMain = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
+            if (lMain != null && lMain.InvokeRequired) return (cFilters)lMain.Invoke(new Func<cFilters>(ShowForm));
+
             xFilterCatgDate f = new xFilterCatgDate();
             f.ShowDialog();
             cFilters lResult = f.mResult;

@@ -1,4 +1,4 @@
-// Jobs 12 (time clock), 14 (X-out, Z-out), 17 (receive misc, pick
+// Jobs 12 (time clock), 14 (X-out, Z-out), 15 (reports), 17 (receive misc, pick
 // ticket / PO, labels) and 18 (terminal settings saved), reached from the sales screen's
 // options and the manager menu as a manager with the drawer open.
 using System;
@@ -170,6 +170,29 @@ namespace FrontEndV1_4.Tests
         }
 
         [Fact]
+        public void Reports_EachTileBuildsThenPrints_ATestSaleAddsToTheFigures()
+        {
+            Ui.Run(() =>
+            {
+                LoginManager();
+                Dictionary<string, string> lBefore = RunReports();
+                CashSale("1000", "1020");   // a hammer (Hardware, Tools) and seeds (Garden, Seeds)
+                Dictionary<string, string> lAfter = RunReports();
+
+                Func<string, string, decimal> lAdded = (r, line) => Figure(lAfter[r], line) - Figure(lBefore[r], line);
+                Assert.Equal(20.00m, lAdded("SalesByDept", "Hardware"));
+                Assert.Equal(2.50m, lAdded("SalesByDept", "Garden"));
+                Assert.Equal(20.00m, lAdded("SalesByCatg", "Tools"));
+                Assert.Equal(2.50m, lAdded("SalesByCatg", "Seeds"));
+                Assert.Equal(20.00m, lAdded("SalesByItem", "Claw Hammer"));
+                Assert.Equal(-1m, lAdded("InvOnHand", "Claw Hammer"));
+                Assert.Equal(-1m, lAdded("InvOnHand", "Tomato Seeds"));
+                Assert.Equal(22.50m, lAdded("EmpTopSales", "manager"));
+                Finish();
+            });
+        }
+
+        [Fact]
         public void ReceiveMisc_AcceptAddsStockPrintsPickTicketPoAndLabels()
         {
             Ui.Run(() =>
@@ -237,6 +260,47 @@ namespace FrontEndV1_4.Tests
             string lLine = pPage.Split('\n').FirstOrDefault(l => l.Contains(pLabel));
             if (lLine == null) return 0m;
             return decimal.Parse(System.Text.RegularExpressions.Regex.Matches(lLine, @"-?[\d,]*\.?\d+").Cast<System.Text.RegularExpressions.Match>().Last().Value.Replace(",", ""));
+        }
+
+        /// <summary>Opens the report list from the sales options, runs every tile, closes the list.</summary>
+        private Dictionary<string, string> RunReports()
+        {
+            // The report filters open on the thread of the program's window, as they do with Form1 shown.
+            var lWindow = new DevExpress.XtraEditors.XtraForm();
+            lWindow.Show();
+            Option("tileReportList_ItemClick");
+            mFx.Call("timerMain_Tick", null, EventArgs.Empty);
+            Reports.xReportTab lTab = Assert.IsType<Reports.xReportTab>(mFx.Tabs.SelectedTabPage);
+            Reports.xReportUC lList = Ui.Field<Reports.xReportUC>(lTab, "mTabPage");
+            var lPages = new Dictionary<string, string>();
+            foreach (string lName in new[] { "SalesByDept", "SalesByCatg", "SalesByItem", "InvOnHand", "EmpTopSales" })
+                lPages[lName] = RunReport(lList, lName);
+
+            Ui.Call(lList, "tileClose_ItemClick", null, new TileItemEventArgs());
+            mFx.Call("timerMain_Tick", null, EventArgs.Empty);
+            Assert.IsType<SalesForms.xSalesScreenTab>(mFx.Tabs.SelectedTabPage);
+            lWindow.Dispose();
+            return lPages;
+        }
+
+        /// <summary>First click builds in the background (the filter dialog, if any, answered with
+        /// its defaults: all codes, today), second click prints; returns the page ("" for no data).</summary>
+        private string RunReport(Reports.xReportUC pList, string pName)
+        {
+            if (pName.StartsWith("SalesBy"))   // the sales reports ask for their filter on the worker's thread
+                Ui.WhenShown<Filters.xFilterCatgDate>(f => Ui.Press(f, "OK"));
+            TileItem lTile = Ui.Field<TileItem>(pList, "tile" + pName);
+            Ui.Call(pList, "tile" + pName + "_ItemClick", null, new TileItemEventArgs(lTile));
+            DateTime lEnd = DateTime.Now.AddSeconds(30);
+            while (lTile.Elements[2].Text != "Complete" && DateTime.Now < lEnd) Ui.Pump(50);
+            Assert.Equal("Complete", lTile.Elements[2].Text);
+
+            var lMessages = new List<string>();
+            List<string> lPages;
+            using (Ui.CloseMessages(lMessages))
+                lPages = Spooled("xr" + pName, () => Ui.Call(pList, "tile" + pName + "_ItemClick", null, new TileItemEventArgs(lTile)));
+            if (lPages.Count == 0 && lMessages.Contains("No data for report")) return "";
+            return Assert.Single(lPages);
         }
     }
 }
