@@ -179,7 +179,7 @@ namespace FrontEndV1_4.Tests
                 CashSale("1000", "1020");   // a hammer (Hardware, Tools) and seeds (Garden, Seeds)
                 Dictionary<string, string> lAfter = RunReports();
 
-                Func<string, string, decimal> lAdded = (r, line) => Figure(lAfter[r], line) - Figure(lBefore[r], line);
+                Func<string, string, decimal> lAdded = (r, line) => Figure(lAfter[r], line, true) - Figure(lBefore[r], line, true);
                 Assert.Equal(20.00m, lAdded("SalesByDept", "Hardware"));
                 Assert.Equal(2.50m, lAdded("SalesByDept", "Garden"));
                 Assert.Equal(20.00m, lAdded("SalesByCatg", "Tools"));
@@ -254,12 +254,12 @@ namespace FrontEndV1_4.Tests
             });
         }
 
-        /// <summary>The last number on the page's line holding pLabel (0 when there is none).</summary>
-        private static decimal Figure(string pPage, string pLabel)
+        /// <summary>The last number on the first of the page's lines holding pLabel (0 when there is none);
+        /// with pAllLines, the sum over every such line (a report with a row per receipt line).</summary>
+        private static decimal Figure(string pPage, string pLabel, bool pAllLines = false)
         {
-            string lLine = pPage.Split('\n').FirstOrDefault(l => l.Contains(pLabel));
-            if (lLine == null) return 0m;
-            return decimal.Parse(System.Text.RegularExpressions.Regex.Matches(lLine, @"-?[\d,]*\.?\d+").Cast<System.Text.RegularExpressions.Match>().Last().Value.Replace(",", ""));
+            return pPage.Split('\n').Where(l => l.Contains(pLabel)).Take(pAllLines ? int.MaxValue : 1).Sum(l =>
+                decimal.Parse(System.Text.RegularExpressions.Regex.Matches(l, @"-?[\d,]*\.?\d+").Cast<System.Text.RegularExpressions.Match>().Last().Value.Replace(",", "")));
         }
 
         /// <summary>Opens the report list from the sales options, runs every tile, closes the list.</summary>
