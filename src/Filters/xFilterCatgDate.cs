@@ -40,12 +40,20 @@ namespace FrontEndV1_4.Filters
         /// </summary>
         public static cFilters ShowForm()
         {
+            return ShowForm(() => new xFilterCatgDate());
+        }
+
+        /// <summary>
+        /// Shows the filter form pCreate makes and returns its result.
+        /// </summary>
+        protected static cFilters ShowForm(Func<xFilterCatgDate> pCreate)
+        {
             // The report tiles ask for their filter from a BackgroundWorker: the dialog is shown on
             // the thread of the program's open window.
             Form lMain = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-            if (lMain != null && lMain.InvokeRequired) return (cFilters)lMain.Invoke(new Func<cFilters>(ShowForm));
+            if (lMain != null && lMain.InvokeRequired) return (cFilters)lMain.Invoke(new Func<cFilters>(() => ShowForm(pCreate)));
 
-            xFilterCatgDate f = new xFilterCatgDate();
+            xFilterCatgDate f = pCreate();
             f.ShowDialog();
             cFilters lResult = f.mResult;
             f.Dispose();

@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using System.Collections.Generic;
 using FrontEndV1_4.Helper_Classes;
 using Model;
@@ -23,17 +22,7 @@ namespace FrontEndV1_4.Filters
         /// </summary>
         public static new cFilters ShowForm()
         {
-            // The report tiles ask for their filter from a BackgroundWorker: the dialog is shown on
-            // the thread of the program's open window.
-            Form lMain = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-            if (lMain != null && lMain.InvokeRequired) return (cFilters)lMain.Invoke(new Func<cFilters>(ShowForm));
-
-            xFilterDateDept f = new xFilterDateDept();
-            f.ShowDialog();
-            cFilters lResult = f.mResult;
-            f.Dispose();
-
-            return lResult;
+            return ShowForm(() => new xFilterDateDept());
         }
 
         protected override void SetCodes(List<object> pCodes)

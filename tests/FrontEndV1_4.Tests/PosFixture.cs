@@ -59,9 +59,9 @@ namespace FrontEndV1_4.Tests
             SetField("vAddress", Cache<Addresses>(a => { a.AddressId = 1; a.CompanyCode = Company; a.Address1 = "1 Main St"; a.Address2 = ""; a.City = "Springfield"; a.State = "IL"; a.Zip = "62701"; }));
             SetField("vInvGroup", Cache<InvGroup>(g => { g.InvGroupId = Store; g.CompanyCode = Company; g.DisplayName = "Main Store"; g.Phone = "555-0100"; g.TaxGroupId = 1; g.SpeedMenuId = 1; g.AllowCash = true; g.AllowCheck = true; g.AllowCredit = true; g.AllowGiftCard = true; }));
             SetField("vWkst", Cache<CompanyLocation>(w => { w.LocationId = Wkst; w.CompanyCode = Company; w.StoreNum = "1"; w.InvGroupId = Store; w.AllowPOS = true; }));
-            SetField("vSecRights", CacheMany<SecurityRights>(Rights, (r, i) => { r.RightsId = i + 1; r.RightsDescription = Rights[i]; }));
-            SetField("vTenders", CacheMany<Tenders>(TenderNames, (t, i) => { t.Id = i + 1; t.Tender = TenderNames[i]; }));
-            SetField("vTenderType", CacheMany<TenderType>(TenderNames, (t, i) => { t.Id = i + 1; t.TenderId = i + 1; t.CompanyCode = Company; t.TenderType = TenderNames[i]; }));
+            SetField("vSecRights", CacheMany<SecurityRights>(Rights.Length, (r, i) => { r.RightsId = i + 1; r.RightsDescription = Rights[i]; }));
+            SetField("vTenders", CacheMany<Tenders>(TenderNames.Length, (t, i) => { t.Id = i + 1; t.Tender = TenderNames[i]; }));
+            SetField("vTenderType", CacheMany<TenderType>(TenderNames.Length, (t, i) => { t.Id = i + 1; t.TenderId = i + 1; t.CompanyCode = Company; t.TenderType = TenderNames[i]; }));
             SetField("vEmployee", new EntityList<Employee>());
             SetField("vDBUpgrade", new EntityList<DB_Upgrade>());
 
@@ -147,14 +147,14 @@ namespace FrontEndV1_4.Tests
         /// <summary>Entities as the validation cache would hold them: unchanged rows of a separate manager.</summary>
         private EntityList<T> Cache<T>(Action<T> pFill) where T : Entity
         {
-            return CacheMany<T>(new[] { "" }, (e, i) => pFill(e));
+            return CacheMany<T>(1, (e, i) => pFill(e));
         }
 
-        private EntityList<T> CacheMany<T>(string[] pNames, Action<T, int> pFill) where T : Entity
+        private EntityList<T> CacheMany<T>(int pCount, Action<T, int> pFill) where T : Entity
         {
             if (mCache == null) mCache = new PersistenceManager(false);
             var lList = new EntityList<T>();
-            for (int i = 0; i < pNames.Length; i++)
+            for (int i = 0; i < pCount; i++)
             {
                 T lItem = mCache.CreateEntity<T>();
                 pFill(lItem, i);
