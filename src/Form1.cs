@@ -699,7 +699,9 @@ namespace FrontEndV1_4
                         try
                         {
                             lInvGroup = mPersMgr.GetEntity<InvGroup>(lQ, IdeaBlade.Persistence.QueryStrategy.Normal);
-                            lInvGroup.SetAdded();
+                            if (lInvGroup.RowState == DataRowState.Modified) lInvGroup.RejectChanges();
+                            if (lInvGroup.RowState == DataRowState.Unchanged) lInvGroup.SetAdded();
+                            lInvGroup.AddressId = vAddressId;
 
                             var lList = new EntityList<InvGroup>();
                             lList.Add(lInvGroup);
@@ -757,7 +759,7 @@ namespace FrontEndV1_4
                                 lWkst[0].SetAdded();
                             } //if
 
-                            vWkst[0].AddressId = vAddressId;
+                            lWkst[0].AddressId = vAddressId;
 
                             var lSaveResult = mPersMgr.SaveChanges(lWkst);
                         }

@@ -873,8 +873,7 @@ namespace FrontEndV1_4
         }
 
         /// <summary>
-        /// May return null when the company's Motto is null; it is empty only when no company is
-        /// loaded.
+        /// Empty when no company is loaded or the company has no motto.
         /// </summary>
         public static string Motto
         {
@@ -884,7 +883,7 @@ namespace FrontEndV1_4
 
                 try
                 {
-                    tempValue = aCurrentCompany.Motto;
+                    tempValue = aCurrentCompany.Motto ?? "";
                 }
                 catch
                 { }

@@ -49,7 +49,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void Card_AuthorizeNet_ApprovedDeclinedAndRemoved()
         {
-            Process lGateway = StartStub("/work/main/stubs/AuthNetGateway/bin/Debug/net48/AuthNetGateway.exe");
+            Process lGateway = StartStub("AuthNetGateway.exe");
             try
             {
                 Settings.EpsSettings.Default.x_login = "testlogin";
@@ -98,7 +98,7 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void Card_MercuryTranSentry_ApprovedDeclinedAndRemoved()
         {
-            Process lService = StartStub("/work/main/stubs/MercuryService/bin/Debug/net48/MercuryService.exe");
+            Process lService = StartStub("MercuryService.exe");
             try
             {
                 RunWithProcessor("Mercury TranSentry", () => PayDeclineRemoveAndSave());
@@ -221,9 +221,10 @@ namespace FrontEndV1_4.Tests
             } //for
         }
 
+        /// <summary>Starts a replacement server that the build copies beside the tests.</summary>
         private static Process StartStub(string pExe)
         {
-            Process lStub = Process.Start(new ProcessStartInfo("mono", pExe) { UseShellExecute = false, RedirectStandardOutput = true });
+            Process lStub = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, pExe)) { UseShellExecute = false, RedirectStandardOutput = true });
             lStub.StandardOutput.ReadLine();
             return lStub;
         }
@@ -274,11 +275,38 @@ namespace FrontEndV1_4.Tests
         }
 
         [Fact]
-        public void ServerReconciliation_CreatesTheRoutinesAndTaxGroupColumn()
+        public void FirstStart_StoresCompanyStoreAndWorkstationAndReconcilesTheServer()
         {
+            // The fixture's second start filled cCompany from the rows its first start stored.
+            Assert.Equal("Test Retail", cCompany.aCurrentCompany.CompanyName);
+            Assert.Equal("Main Store", cCompany.currentInvGroup.DisplayName);
+
+            // A first start on a new data server that lacks the routines and the column the reconciliation adds.
+            string lConn = PosFixture.Server + PosFixture.DbName + "_first";
+            PosFixture.CreateDatabase(PosFixture.DbName + "_first");
+            PosFixture.Exec(lConn, "ALTER TABLE \"TaxGroups\" DROP COLUMN \"IsPerItem\"");
+            IdeaBlade.Persistence.PersistenceManager lManager = Form1.mPersMgr;
+            Ui.Run(() =>
+            {
+                try
+                {
+                    IdeaBlade.Util.IdeaBladeConfig.Instance.RdbKeys[0].Connection = lConn;
+                    mFx.Start();
+                }
+                finally
+                {
+                    IdeaBlade.Util.IdeaBladeConfig.Instance.RdbKeys[0].Connection = PosFixture.ConnString;
+                    Form1.mPersMgr = lManager;
+                }
+            });
+
+            Assert.Equal("Test Retail", PosFixture.ScalarOn(lConn, "SELECT \"CompanyName\" FROM \"CompanyInfo\" WHERE \"CompanyCode\" = @p0", PosFixture.Company));
+            Assert.Equal(1L, PosFixture.ScalarOn(lConn, "SELECT \"AddressId\" FROM \"InvGroup\" WHERE \"DisplayName\" = 'Main Store'"));
+            Assert.Equal(1L, PosFixture.ScalarOn(lConn, "SELECT \"AddressId\" FROM \"CompanyLocation\" WHERE \"LocationId\" = @p0", PosFixture.Wkst));
+            Assert.Equal("1 Main St", PosFixture.ScalarOn(lConn, "SELECT \"Address1\" FROM \"Addresses\" WHERE \"AddressId\" = 1"));
             string[] lProcs = { "procnextidget", "procinvgrouplocationid", "procuniquekey", "procinvqtyauditcreate", "procinvstoreqtycreate", "procinvstoreqtyonhandupdate", "procinvstoreqtysetfieldm" };
-            Assert.Equal(7L, PosFixture.Scalar("SELECT count(DISTINCT proname) FROM pg_proc WHERE proname = ANY(@p0)", (object)lProcs));
-            Assert.Equal(1L, PosFixture.Scalar("SELECT count(*) FROM information_schema.columns WHERE table_name = 'TaxGroups' AND column_name = 'IsPerItem'"));
+            Assert.Equal(7L, PosFixture.ScalarOn(lConn, "SELECT count(DISTINCT proname) FROM pg_proc WHERE proname = ANY(@p0)", (object)lProcs));
+            Assert.Equal(1L, PosFixture.ScalarOn(lConn, "SELECT count(*) FROM information_schema.columns WHERE table_name = 'TaxGroups' AND column_name = 'IsPerItem'"));
         }
 
         private static void FillServer(xSqlConnectPrompt pForm, string pServer, string pDatabase, string pUser, string pPassword)

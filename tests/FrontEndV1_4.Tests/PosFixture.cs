@@ -55,20 +55,9 @@ namespace FrontEndV1_4.Tests
             IdeaBladeConfig.Instance.RdbKeys[0].Connection = ConnString;
 
             MainForm = new Form1();
-            SetField("vCompanyInfo", Cache<CompanyInfo>(c => { c.CompanyCode = Company; c.CompanyName = "Test Retail"; c.AllowCashReturn = true; c.AllowCreditReturn = true; }));
-            SetField("vAddress", Cache<Addresses>(a => { a.AddressId = 1; a.CompanyCode = Company; a.Address1 = "1 Main St"; a.Address2 = ""; a.City = "Springfield"; a.State = "IL"; a.Zip = "62701"; }));
-            SetField("vInvGroup", Cache<InvGroup>(g => { g.InvGroupId = Store; g.CompanyCode = Company; g.DisplayName = "Main Store"; g.Phone = "555-0100"; g.TaxGroupId = 1; g.SpeedMenuId = 1; g.AllowCash = true; g.AllowCheck = true; g.AllowCredit = true; g.AllowGiftCard = true; }));
-            SetField("vWkst", Cache<CompanyLocation>(w => { w.LocationId = Wkst; w.CompanyCode = Company; w.StoreNum = "1"; w.InvGroupId = Store; w.AllowPOS = true; }));
-            SetField("vSecRights", CacheMany<SecurityRights>(Rights.Length, (r, i) => { r.RightsId = i + 1; r.RightsDescription = Rights[i]; }));
-            SetField("vTenders", CacheMany<Tenders>(TenderNames.Length, (t, i) => { t.Id = i + 1; t.Tender = TenderNames[i]; }));
-            SetField("vTenderType", CacheMany<TenderType>(TenderNames.Length, (t, i) => { t.Id = i + 1; t.TenderId = i + 1; t.CompanyCode = Company; t.TenderType = TenderNames[i]; }));
-            SetField("vEmployee", new EntityList<Employee>());
-            SetField("vDBUpgrade", new EntityList<DB_Upgrade>());
-
-            Call("InitializePersistanceManager");
+            Start();
             // The first start stores the cached company, store and workstation on the data server;
             // the next start finds them there and fills cCompany from them.
-            Call("ValidateDataServerInfo");
             Call("ValidateDataServerInfo");
             SeedRows();
         }
@@ -82,13 +71,15 @@ namespace FrontEndV1_4.Tests
         };
 
         #region - Database -
-        private static void CreateDatabase()
+        /// <summary>A new database from the program's schema.</summary>
+        public static void CreateDatabase(string pName = null)
         {
+            pName = pName ?? DbName;
             NpgsqlConnection.ClearAllPools();
-            Exec(Server + "postgres", "DROP DATABASE IF EXISTS " + DbName + " WITH (FORCE)");
-            Exec(Server + "postgres", "CREATE DATABASE " + DbName);
+            Exec(Server + "postgres", "DROP DATABASE IF EXISTS " + pName + " WITH (FORCE)");
+            Exec(Server + "postgres", "CREATE DATABASE " + pName);
             using (var lStream = typeof(Form1).Assembly.GetManifestResourceStream("WindowsApplication2.Resources.StoreMasterPOS.sql"))
-                Exec(ConnString, new StreamReader(lStream).ReadToEnd());
+                Exec(Server + pName, new StreamReader(lStream).ReadToEnd());
         }
 
         public static void Exec(string pConn, string pSql, params object[] pArgs)
@@ -106,7 +97,12 @@ namespace FrontEndV1_4.Tests
 
         public static object Scalar(string pSql, params object[] pArgs)
         {
-            using (var lConn = new NpgsqlConnection(ConnString))
+            return ScalarOn(ConnString, pSql, pArgs);
+        }
+
+        public static object ScalarOn(string pConn, string pSql, params object[] pArgs)
+        {
+            using (var lConn = new NpgsqlConnection(pConn))
             {
                 lConn.Open();
                 using (var lCmd = new NpgsqlCommand(pSql, lConn))
@@ -144,6 +140,30 @@ namespace FrontEndV1_4.Tests
         #region - Validation cache and Form1 -
         private PersistenceManager mCache;
 
+        /// <summary>
+        /// A start on the data server of IdeaBladeConfig's key, as Form1_Load goes on after a successful
+        /// validation: the validation cache handed to Form1, then its own manager and reconciliation.
+        /// </summary>
+        public void Start()
+        {
+            mCache = new PersistenceManager(false);
+            // A new company comes from the validation as a new row, which the first start stores.
+            EntityList<CompanyInfo> lCompany = Cache<CompanyInfo>(c => { c.CompanyCode = Company; c.CompanyName = "Test Retail"; c.AllowCashReturn = true; c.AllowCreditReturn = true; });
+            lCompany[0].SetAdded();
+            SetField("vCompanyInfo", lCompany);
+            SetField("vAddress", Cache<Addresses>(a => { a.AddressId = 1; a.CompanyCode = Company; a.Address1 = "1 Main St"; a.Address2 = ""; a.City = "Springfield"; a.State = "IL"; a.Zip = "62701"; }));
+            SetField("vInvGroup", Cache<InvGroup>(g => { g.InvGroupId = Store; g.CompanyCode = Company; g.DisplayName = "Main Store"; g.Phone = "555-0100"; g.TaxGroupId = 1; g.SpeedMenuId = 1; g.AllowCash = true; g.AllowCheck = true; g.AllowCredit = true; g.AllowGiftCard = true; }));
+            SetField("vWkst", Cache<CompanyLocation>(w => { w.LocationId = Wkst; w.CompanyCode = Company; w.StoreNum = "1"; w.InvGroupId = Store; w.AllowPOS = true; }));
+            SetField("vSecRights", CacheMany<SecurityRights>(Rights.Length, (r, i) => { r.RightsId = i + 1; r.RightsDescription = Rights[i]; }));
+            SetField("vTenders", CacheMany<Tenders>(TenderNames.Length, (t, i) => { t.Id = i + 1; t.Tender = TenderNames[i]; }));
+            SetField("vTenderType", CacheMany<TenderType>(TenderNames.Length, (t, i) => { t.Id = i + 1; t.TenderId = i + 1; t.CompanyCode = Company; t.TenderType = TenderNames[i]; }));
+            SetField("vEmployee", new EntityList<Employee>());
+            SetField("vDBUpgrade", new EntityList<DB_Upgrade>());
+
+            Call("InitializePersistanceManager");
+            Call("ValidateDataServerInfo");
+        }
+
         /// <summary>Entities as the validation cache would hold them: unchanged rows of a separate manager.</summary>
         private EntityList<T> Cache<T>(Action<T> pFill) where T : Entity
         {
@@ -152,7 +172,6 @@ namespace FrontEndV1_4.Tests
 
         private EntityList<T> CacheMany<T>(int pCount, Action<T, int> pFill) where T : Entity
         {
-            if (mCache == null) mCache = new PersistenceManager(false);
             var lList = new EntityList<T>();
             for (int i = 0; i < pCount; i++)
             {

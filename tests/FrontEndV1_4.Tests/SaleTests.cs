@@ -175,6 +175,12 @@ namespace FrontEndV1_4.Tests
                 Option(lScreen, "tileSetTaxRate_ItemClick");
                 Assert.Equal("0.00", Text(lScreen, "textTax"));
                 Assert.Equal("-15.00", Text(lScreen, "textTotal"));
+
+                // The company stored at the first start allows cash returns.
+                bool lCashOffered = false;
+                Ui.WhenShown<xTenderForm>(t => { lCashOffered = Ui.Find(t, c => c is Button && c.Text == "Cash") != null; Ui.Click(t, "buttonCancel_Click"); });
+                Ui.Call(lScreen, "scTender_ItemClick", null, null);
+                Assert.True(lCashOffered);
             });
         }
 

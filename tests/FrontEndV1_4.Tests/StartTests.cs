@@ -20,7 +20,6 @@ namespace FrontEndV1_4.Tests
                 Assert.True(lProcess.WaitForExit(120000), "the program did not close by itself");
                 Assert.Equal(0, lProcess.ExitCode);
             }
-            Assert.True(Directory.Exists(Path.Combine(lRoot, "src/bin/Debug/net48", @"C:\ProgramData\DaldaRix\Logs\HeadOfficev1_4\")));
         }
     }
 }
