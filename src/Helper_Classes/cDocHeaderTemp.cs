@@ -170,16 +170,16 @@ namespace FrontEndV1_4.Helper_Classes
                     //  If so, increase quantity
                     Predicate<cDocDetailTemp> foundExisting = pData => pData.ItemNum == aItem.ItemNum;
 
-                    // When like items are consolidated, the matching line grows by exactly one
-                    // unit whatever quantity was passed in. The on-hand check and price lookup are
-                    // skipped on that path.
+                    // When like items are consolidated, the matching line grows by the quantity
+                    // added, sign included. The on-hand check and price lookup are skipped on that
+                    // path.
                     try
                     {
                         cDocDetailTemp foundDetail = DetailList.Find(foundExisting);
 
                         if (foundDetail != null)
                         {
-                            foundDetail.Quantity += Decimal.One;
+                            foundDetail.Quantity += quantity;
                             isConsolidated = true;
                         }
                     }
@@ -775,6 +775,7 @@ namespace FrontEndV1_4.Helper_Classes
         {
             decimal subTotal = 0;
             decimal taxTotal = 0;
+            decimal taxIncluded = 0;
 
             foreach (cDocDetailTemp item in DetailList)
             {
@@ -791,7 +792,9 @@ namespace FrontEndV1_4.Helper_Classes
                     //  For All Tax Details
                     foreach (cDocTaxItem taxDetail in this.TaxDetails)
                     {
-                        item.Tax += taxDetail.FindTaxAmt(item);
+                        decimal lineTax = taxDetail.FindTaxAmt(item);
+                        item.Tax += lineTax;
+                        if (taxDetail.isTaxInclusive) taxIncluded += lineTax;
                     }
                 }
 
@@ -801,8 +804,8 @@ namespace FrontEndV1_4.Helper_Classes
             this.SubTotal = subTotal;
             this.Tax = taxTotal;
 
-            //  Adjust for possible receipt discount
-            this.Total = this.SubTotalAdj + cConvert.ToDecimal(this.Tax, 2);
+            //  Adjust for possible receipt discount; tax-inclusive tax is already in the prices
+            this.Total = this.SubTotalAdj + cConvert.ToDecimal(this.Tax - taxIncluded, 2);
         }
 
         /// <summary>
@@ -912,7 +915,7 @@ namespace FrontEndV1_4.Helper_Classes
 
         /// <summary>
         /// Builds or updates the stored records for this receipt and returns them in one list,
-        /// ready to save. It also changes the customer's AR balance and the station totals. Lines,
+        /// ready to save. It also changes the customer's AR balance. Lines,
         /// tenders and pack items that already have a stored record are reused, so running it again
         /// does not duplicate them.
         /// </summary>
@@ -997,6 +1000,7 @@ namespace FrontEndV1_4.Helper_Classes
                 aRecDetail.Price = item.Price;
                 aRecDetail.Quantity = item.Quantity;
                 aRecDetail.ExtPrice = item.ExtPrice;
+                aRecDetail.Notes = item.Notes;
 
                 results.Add(aRecDetail);
 
@@ -1057,15 +1061,13 @@ namespace FrontEndV1_4.Helper_Classes
             //  Add Receipt Staff
             foreach (cDocStaffItem item in StaffList)
             {
-                // A new staff record is created with the receipt's EmployeeId, not the staff
-                // item's own employee.
                 if (item.ReceiptStaff == null)
                 {
                     Model.ReceiptStaff aRecStaff = Model.ReceiptStaff.Create(Form1.mPersMgr
                         , this.CompanyCode
                         , this.LocationId
                         , this.DocNum
-                        , this.EmployeeId);
+                        , item.EmployeeId);
 
                     results.Add(aRecStaff);
                 }
@@ -1156,9 +1158,6 @@ namespace FrontEndV1_4.Helper_Classes
                     results.Add(aRecTender);
                 }
             }
-
-            // Station totals are updated from the header every time this runs.
-            cWkstTotals.UpdateWkstTotalsReceipt(refHeader);
 
             cDebug.log_SalesDoc("Generate Receipt", startTime);
 

@@ -135,7 +135,8 @@ namespace FrontEndV1_4.Helper_Classes
 
                 decimal fOneHun = ((1 + fTaxRate) * 10);
 
-                fTotTaxSales = (fTotTaxSales / fTaxRate);
+                // The tax included in an amount at rate r % is amount * r / (100 + r).
+                fTotTaxSales = (fTotTaxSales * fTaxRate / (1 + fTaxRate));
             }
             else 
             {

@@ -158,8 +158,7 @@ namespace FrontEndV1_4.InvForms
 
             foreach (var item in mInventory)
             {
-                // itemNum is never assigned inside this loop, so the predicate compares each
-                // entry's ItemNum against null.
+                itemNum = item.ItemNum;
                 var returnData = returnList.Find(delegateFind);
 
                 if (returnData == null)

@@ -468,6 +468,8 @@ namespace FrontEndV1_4.SalesForms
                 // ChangeDue is read before GenerateReceipt and shown before the save. The receipt
                 // printed afterward is taken from the first entity of the generated list.
                 IdeaBlade.Persistence.EntityList<IdeaBlade.Persistence.Entity> saveList = docHeader.GenerateReceipt();
+                // The station totals count a sale once, when it is completed.
+                cWkstTotals.UpdateWkstTotalsReceipt(docHeader.ReceiptHeader);
                 Prompts.xChangeDue.ShowForm(changeDue);
 
                 // Inventory is updated before SaveChanges_base, so the stock changes are saved

@@ -122,15 +122,16 @@ namespace FrontEndV1_4.Tests
             Exec(ConnString, "INSERT INTO \"Role\" (\"Id\", \"CompanyCode\", \"PriorityLevel\", \"MaxDiscPerc\") VALUES (1, @p0, 10, 50), (2, @p0, 60, 10)", Company);
             Exec(ConnString, "INSERT INTO \"EmployeeRole\" (\"Id\", \"EmployeeId\", \"RoleId\", \"Inactive\") VALUES (1, 1, 1, false), (2, 2, 2, false), (3, 3, 2, false)");
             Exec(ConnString, "INSERT INTO \"RoleRights\" (\"Id\", \"RoleId\", \"RightsId\", \"Authorized\") SELECT \"RightsId\", 1, \"RightsId\", true FROM \"SecurityRights\"");
-            Exec(ConnString, "INSERT INTO \"TaxGroups\" (\"TaxGroupId\", \"CompanyCode\", \"DisplayName\", \"IsTaxInclusive\", \"IsPerItem\", \"FoodTaxRate\", \"RestockingFee\") VALUES (1, @p0, 'State 8%', false, false, 0, 0), (2, @p0, 'Exempt', false, false, 0, 0)", Company);
-            Exec(ConnString, "INSERT INTO \"TaxGroupItems\" (\"Id\", \"TaxGroupId\", \"Rate\", \"ExemptBelow\") VALUES (1, 1, 8, 0)");
+            Exec(ConnString, "INSERT INTO \"TaxGroups\" (\"TaxGroupId\", \"CompanyCode\", \"DisplayName\", \"IsTaxInclusive\", \"IsPerItem\", \"FoodTaxRate\", \"RestockingFee\") VALUES (1, @p0, 'State 8%', false, false, 0, 0), (2, @p0, 'Exempt', false, false, 0, 0), (3, @p0, 'VAT 20% incl', true, false, 0, 0)", Company);
+            Exec(ConnString, "INSERT INTO \"TaxGroupItems\" (\"Id\", \"TaxGroupId\", \"Rate\", \"ExemptBelow\") VALUES (1, 1, 8, 0), (2, 3, 20, 0)");
             Exec(ConnString, "INSERT INTO \"Departments\" (\"DepartmentCode\", \"CompanyCode\", \"Description\", \"Inactive\") VALUES (10, @p0, 'Hardware', false), (20, @p0, 'Garden', false)", Company);
             Exec(ConnString, "INSERT INTO \"Categories\" (\"CategoryCode\", \"CompanyCode\", \"Description\", \"Inactive\") VALUES ('TOOLS', @p0, 'Tools', false), ('SEED', @p0, 'Seeds', false)", Company);
             Exec(ConnString, "INSERT INTO \"Inventory\" (\"ItemNum\", \"CompanyCode\", \"Sku\", \"Description\", \"DepartmentCode\", \"CategoryCode\", \"Price\", \"Cost\", \"MinPrice\", \"Inactive\", \"IsLottoPayout\", \"IsPackage\", \"IsARPayment\", \"IsNonInventory\", \"IsUOMSubItem\") VALUES " +
                 "(100, @p0, 'HAM-1', 'Claw Hammer', 10, 'TOOLS', 20.00, 9.00, 0, false, false, false, false, false, false), " +
                 "(101, @p0, 'SAW-1', 'Hand Saw', 10, 'TOOLS', 15.00, 6.00, 0, false, false, false, false, false, false), " +
                 "(102, @p0, 'SEED-1', 'Tomato Seeds', 20, 'SEED', 2.50, 1.00, 0, false, false, false, false, false, false)", Company);
-            Exec(ConnString, "INSERT INTO \"Barcodes\" (\"Barcode\", \"CompanyCode\", \"ItemNum\", \"Inactive\") VALUES ('1000', @p0, 100, false), ('1010', @p0, 101, false), ('1020', @p0, 102, false)", Company);
+            Exec(ConnString, "INSERT INTO \"Barcodes\" (\"Barcode\", \"CompanyCode\", \"ItemNum\", \"Inactive\") VALUES ('1000', @p0, 100, false), ('1010', @p0, 101, false), ('1020', @p0, 102, false), " +
+                "('HAM-1', @p0, 100, false), ('SAW-1', @p0, 101, false), ('SEED-1', @p0, 102, false)", Company);
             Exec(ConnString, "INSERT INTO \"InvStoreQuantity\" (\"ItemNum\", \"InvGroupId\", \"CompanyCode\", \"LocationOHQty\", \"Inactive\") VALUES (100, @p0, @p1, 10, false), (101, @p0, @p1, 5, false), (102, @p0, @p1, 100, false)", Store, Company);
             Exec(ConnString, "INSERT INTO \"SpeedMenu\" (\"Id\", \"CompanyCode\", \"DisplayName\") VALUES (1, @p0, 'Counter')", Company);
             Exec(ConnString, "INSERT INTO \"SpeedMenuItem\" (\"Id\", \"SpeedMenuId\", \"ItemNum\", \"Caption\", \"SortOrder\") VALUES (1, 1, 100, 'Hammer', 1), (2, 1, 102, 'Seeds', 2)");

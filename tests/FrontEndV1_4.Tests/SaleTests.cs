@@ -93,6 +93,11 @@ namespace FrontEndV1_4.Tests
             Ui.Press(pTenders, "Cash");
         }
 
+        private static decimal DailyReceiptCount()
+        {
+            return (decimal)PosFixture.Scalar("SELECT COALESCE(SUM(\"ReceiptCount\"), 0) FROM \"WkstDailyTotal\"");
+        }
+
         private static decimal OnHand(long pItem)
         {
             return (decimal)PosFixture.Scalar("SELECT \"LocationOHQty\" FROM \"InvStoreQuantity\" WHERE \"ItemNum\" = @p0 AND \"InvGroupId\" = @p1", pItem, PosFixture.Store);
@@ -115,7 +120,50 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal("2.00", Text(lScreen, "textTax"));
                 Assert.Equal("27.00", Text(lScreen, "textTotal"));
                 Assert.Equal("", Text(lScreen, "textBarcode"));
+
+                // A tax-inclusive group: the tax is the part of the prices at rate r, amount * r / (100 + r).
+                Ui.WhenShown<Prompts.xTaxGroupPrompt>(f => Ui.Press(f, "VAT 20% incl"));
+                Option(lScreen, "tileSetTaxRate_ItemClick");
+                Assert.Equal("4.17", Text(lScreen, "textTax"));
+                Assert.Equal("25.00", Text(lScreen, "textTotal"));
             });
+        }
+
+        [Fact]
+        public void ConsolidateLikeItems_ItemListAcrossPagesAndReturnScans_GrowTheLineByTheQuantity()
+        {
+            bool lOld = Settings.TerminalSettings.Default.ConsolidateLikeItems;
+            int lPageSize = Settings.InvSettings.Default.InvPageSize;
+            Settings.TerminalSettings.Default.ConsolidateLikeItems = true;
+            Settings.InvSettings.Default.InvPageSize = 2;
+            try
+            {
+                Session("manager", "secret", lScreen =>
+                {
+                    Scan(lScreen, "1000");
+                    // The hammer is picked with quantity 3 on the first page, which is left and come back to.
+                    Ui.WhenShown<InvForms.xInvSelectList>(f =>
+                    {
+                        Ui.Field<IdeaBlade.Persistence.EntityList<Model.Inventory>>(f, "mInventory").Single(i => i.ItemNum == 100).orderQty = 3;
+                        Ui.Click(f, "buttonPageNext_Click");
+                        Ui.Click(f, "buttonPagePrev_Click");
+                        Ui.Click(f, "buttonSelect_Click");
+                    });
+                    Ui.Call(lScreen, "tileItemList_ItemClick", null, Tile());
+                    Assert.Equal(4m, Doc(lScreen).DetailList.Single().Quantity);
+
+                    Option(lScreen, "tileMarkReturn_ItemClick");
+                    Scan(lScreen, "1010");
+                    Scan(lScreen, "1010");
+                    Assert.Equal(-2m, Doc(lScreen).DetailList.Single(d => d.ItemNum == 101).Quantity);
+                    Assert.Equal("54.00", Text(lScreen, "textTotal"));
+                });
+            }
+            finally
+            {
+                Settings.TerminalSettings.Default.ConsolidateLikeItems = lOld;
+                Settings.InvSettings.Default.InvPageSize = lPageSize;
+            }
         }
 
         [Fact]
@@ -189,15 +237,21 @@ namespace FrontEndV1_4.Tests
         {
             Session("manager", "secret", lScreen =>
             {
-                decimal lBefore = OnHand(100);
+                decimal lBefore = OnHand(100), lReceipts = DailyReceiptCount();
                 int lPrinted = Directory.Exists(mFx.SpoolFolder) ? Directory.GetFiles(mFx.SpoolFolder).Length : 0;
                 Scan(lScreen, "1000");
                 long lNum = Doc(lScreen).DocNum;
                 string lChange = "";
+                // The clerk is chosen as the salesperson, and the line gets a note.
+                Ui.Field<LookUpEdit>(lScreen, "lookupEmployee").EditValue = 2L;
+                Ui.WhenShown<InvForms.xItemNotes>(f => { Ui.Field<MemoEdit>(f, "memoNotes").Text = "Gift wrap"; Ui.Click(f, "buttonSave_Click"); });
+                Option(lScreen, "tileItemNotes_ItemClick");
 
                 Ui.WhenShown<xTenderForm>(t =>
                 {
-                    PayCash(t, "30");
+                    Ui.WhenShown<Prompts.xOpenAmount>(a => { Ui.Field<TextEdit>(a, "textAmount").Text = "10"; Ui.Click(a, "buttonOk_Click"); });
+                    Ui.Press(t, "Check");
+                    PayCash(t, "20");
                     Ui.WhenShown<Prompts.xChangeDue>(c => { lChange = Ui.Find(c, x => x is LabelControl).Text; c.Close(); });
                     Ui.Call(t, "buttonAccept_Click", null, EventArgs.Empty);
                 });
@@ -213,8 +267,13 @@ namespace FrontEndV1_4.Tests
                 Assert.True(lFiles.Length > lPrinted);
                 string lReceipt = File.ReadAllText(lFiles.Last());
                 Assert.Contains("Claw Hammer", lReceipt);
+                Assert.Matches(@"Check\s+10\.00", lReceipt);
+                Assert.Matches(@"Cash\s+20\.00", lReceipt);
                 Assert.Matches(@"Change\s+8\.40", lReceipt);
                 Assert.NotEqual(lNum, Doc(lScreen).DocNum);
+                Assert.Equal(2L, PosFixture.Scalar("SELECT \"EmployeeId\" FROM \"ReceiptStaff\" WHERE \"ReceiptNum\" = @p0", lNum));
+                Assert.Equal("Gift wrap", PosFixture.Scalar("SELECT \"Notes\" FROM \"ReceiptDetail\" WHERE \"ReceiptNum\" = @p0", lNum));
+                Assert.Equal(lReceipts + 1, DailyReceiptCount());
             });
         }
 
@@ -223,6 +282,7 @@ namespace FrontEndV1_4.Tests
         {
             Session("manager", "secret", lScreen =>
             {
+                decimal lReceipts = DailyReceiptCount();
                 Scan(lScreen, "1010");
                 long lNum = Doc(lScreen).DocNum;
 
@@ -240,6 +300,8 @@ namespace FrontEndV1_4.Tests
                 Ui.Call(lScreen, "scCancelReceipt_ItemClick", null, null);
                 Assert.Equal(2L, PosFixture.Scalar("SELECT \"ReceiptType\" FROM \"ReceiptHeader\" WHERE \"ReceiptNum\" = @p0", lNum));
                 Assert.Empty(Doc(lScreen).DetailList);
+                // A held and cancelled sale adds nothing to the workstation's totals.
+                Assert.Equal(lReceipts, DailyReceiptCount());
             });
         }
 
