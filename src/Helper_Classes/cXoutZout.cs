@@ -826,7 +826,7 @@ namespace FrontEndV1_4.Helper_Classes
 
             cProgressBox.UpdateProgress(counter, maxcount, "Loading Voided Receipts");
             EntityList<ReceiptHeader> mrh1 = new EntityList<ReceiptHeader>();
-            mrh1.ReplaceRange(cReceiptHeader.getType(wksta, (long)ReceiptTypeEnum.Cancel, dateStart, dateEnd));
+            mrh1.ReplaceRange(cReceiptHeader.getType(wksta, cCompanyConstants.ReceiptType_Void, dateStart, dateEnd));
             maxcount = mrh1.Count;
 
             foreach (ReceiptHeader rh in mrh1)

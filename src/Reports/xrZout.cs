@@ -193,8 +193,7 @@ namespace FrontEndV1_4.Reports
             xlCompanyName.Text = cCompany.CompanyName;
             xlAddressInfo.Text = cWkst.AddressInfo;
 
-            // The tender total is computed once. It is used both for the displayed total and as
-            // input to SetDenominationAmounts, so both sections rest on the same figure.
+            // The tender total is computed once, for the displayed total.
             var tenders = cZout.TenderTotal(pData);
 
             xlStoreName.Text = pData.StoreName;
@@ -227,7 +226,7 @@ namespace FrontEndV1_4.Reports
             SetDenominationText();
             // The value returned here is what xOverShort2 shows further down, so this call has to
             // run before that label is set.
-            var counted = SetDenominationAmounts(pData, tenders);
+            var counted = SetDenominationAmounts(pData);
 
             xVisaTotal.Text = cConvert.ToString(pData.VisaTotal);
             xDiscoverTotal.Text = cConvert.ToString(pData.DiscoverTotal);
@@ -265,11 +264,12 @@ namespace FrontEndV1_4.Reports
             xDrawerCarry.Text = cConvert.ToString(pData.DrawerCarryOverAmount);
             xOverShort2.Text = counted.ToString();
 
-            // The deposit adds cash sales, paid-in, paid-out and cash drop, then the discrepancy,
-            // and subtracts the carry-over left in the drawer. For example, 500.00 + 20.00 + 0 + 0
-            // + (-2.00) - 150.00 gives 368.00. CashDiscrepency is added as it is, without going
-            // through cConvert.ToDecimal like the other terms.
-            decimal deposit = cConvert.ToDecimal(pData.CashTotal) +
+            // The deposit adds the cash in the drawer (cash sales and the opening amount), paid-in,
+            // paid-out and cash drop, then the discrepancy, and subtracts the carry-over left in the
+            // drawer. For example, 650.00 + 20.00 + 0 + 0 + (-2.00) - 150.00 gives 518.00.
+            // CashDiscrepency is added as it is, without going through cConvert.ToDecimal like the
+            // other terms.
+            decimal deposit = cashTotal +
                               cConvert.ToDecimal(pData.PaidIn) +
                               cConvert.ToDecimal(pData.PaidOut) +
                               cConvert.ToDecimal(pData.CashDrop);
@@ -372,10 +372,10 @@ namespace FrontEndV1_4.Reports
 
         /// <summary>
         /// Shows each counted denomination and its amount, the other amount counted, the total
-        /// counted and how far it is over (+) or short (-) of the tender total; returns that
-        /// over/short figure.
+        /// counted and the Zout's over (+) or short (-) of the cash expected in the drawer;
+        /// returns that over/short figure.
         /// </summary>
-        private decimal SetDenominationAmounts(Model.Zout pData, decimal pTenders)
+        private decimal SetDenominationAmounts(Model.Zout pData)
         {
             decimal[] lValues = { 1M, 5M, 10M, 20M, 50M, 100M, 0.01M, 0.05M, 0.10M, 0.25M };
             object[] lCounts = { pData.OneCount, pData.FiveCount, pData.TenCount, pData.TwentyCount, pData.FiftyCount, pData.HundredCount,
@@ -395,7 +395,7 @@ namespace FrontEndV1_4.Reports
             } //for
             xOtherCount.Text = cConvert.ToString(cConvert.ToDecimal(pData.OtherCount));
             xTotalCounted.Text = cConvert.ToString(lCounted);
-            decimal lOverShort = lCounted - pTenders;
+            decimal lOverShort = pData.CashDiscrepency;
             xOverShort.Text = cConvert.ToString(lOverShort);
             return lOverShort;
         }

@@ -230,6 +230,7 @@ namespace FrontEndV1_4.Setup
         /// </summary>
         public void SavePrintingSettings()
         {
+            PrintingSettings.Default.ReceiptPrinterName = mReceiptPrinterCB.Text;
             PrintingSettings.Default.ReceiptLayout = mReceiptLayout_CE.Text;
             PrintingSettings.Default.ReceiptAutoPrint = checkReceiptAutoPrint.Checked;
             // The spin editor holds a decimal; it is converted to int for the stored horizontal

@@ -125,17 +125,30 @@ namespace FrontEndV1_4.Tests
                 LoginManager();
                 string lXoutBefore = Assert.Single(Spooled("xrXout", () => Option("tileXout_ItemClick")));
                 CashSale("1000");   // $20 + 8% tax = $21.60 cash
+                // A sale held, recalled and cancelled ($15 + 8% = $16.20) counts as cancelled, not voided.
+                SalesScreen.ScanSku("1010");
+                Option("tileRecall_ItemClick");
+                Ui.WhenShown<SalesForms.xRecallSale>(f => { Ui.Pump(100); Ui.Click(f, "buttonRecall_Click"); });
+                Option("tileRecall_ItemClick");
+                Ui.AnswerMessage("Yes");
+                SalesScreen.CancelReceipt();
                 string lXout = Assert.Single(Spooled("xrXout", () => Option("tileXout_ItemClick")));
                 Assert.Equal(21.60m, Figure(lXout, "Cash") - Figure(lXoutBefore, "Cash"));
                 Assert.Equal(1.60m, Figure(lXout, "Tax") - Figure(lXoutBefore, "Tax"));
                 Assert.Equal(1m, Figure(lXout, "Units Sold") - Figure(lXoutBefore, "Units Sold"));
+                Assert.Equal(16.20m, Figure(lXout, "Cancelled") - Figure(lXoutBefore, "Cancelled"));
+                Assert.Equal(0m, Figure(lXout, "Voided"));
 
                 long lZouts = (long)PosFixture.Scalar("SELECT COUNT(*) FROM \"Zout\"");
                 bool lFlag = false;
+                decimal lCounted = 0;
                 List<string> lZout = Spooled("xrZout", () =>
                 {
                     Ui.WhenShown<SalesForms.xZoutForm>(z =>
                     {
+                        // The count is a dollar short of the cash expected; $100 stays in the drawer.
+                        lCounted = (decimal)Ui.Call(z, "get_CashExpected") - 1m;
+                        Ui.Field<TextEdit>(z, "textOther").Text = cConvert.ToString(lCounted);
                         Ui.Click(z, "buttonAccept_Click");
                         lFlag = Form1.checkCashDrawer;
                         Form1.checkCashDrawer = false;   // the open-drawer prompt is job 3's test
@@ -147,7 +160,12 @@ namespace FrontEndV1_4.Tests
                 Assert.True(Convert.ToDecimal(PosFixture.Scalar("SELECT \"CashTotal\" FROM \"Zout\" ORDER BY \"Id\" DESC LIMIT 1")) >= 21.60m);
                 Assert.Equal(false, PosFixture.Scalar("SELECT \"DrawerIsOpen\" FROM \"CompanyLocation\" WHERE \"LocationId\" = @p0", PosFixture.Wkst));
                 Assert.True(lFlag);
-                Assert.True(Figure(Assert.Single(lZout), "Cash") >= 21.60m);
+                string lPage = Assert.Single(lZout);
+                Assert.True(Figure(lPage, "Cash") >= 21.60m);
+                // The page prints the over/short the form showed and the row keeps; the deposit is the count less the carry-over.
+                Assert.Equal(-1m, PosFixture.Scalar("SELECT \"CashDiscrepency\" FROM \"Zout\" ORDER BY \"Id\" DESC LIMIT 1"));
+                Assert.Equal(-1m, Figure(lPage, "Over/Short"));
+                Assert.Equal(lCounted - 100m, Figure(lPage, "Deposit "));
                 Finish();
             });
         }
@@ -238,16 +256,22 @@ namespace FrontEndV1_4.Tests
             {
                 LoginManager();
                 bool lWas = Settings.TerminalSettings.Default.ConsolidateLikeItems;
+                string lPrinter = Settings.PrintingSettings.Default.ReceiptPrinterName;
+                Settings.PrintingSettings.Default.ReceiptPrinterName = "";
                 Ui.WhenShown<Setup.xConfigTerm>(f =>
                 {
                     Ui.Field<CheckEdit>(f, "checkConsolidateLikeItems").Checked = !lWas;
+                    Ui.Field<ComboBoxEdit>(f, "mReceiptPrinterCB").Text = "Counter Thermal";
                     Ui.Click(f, "buttonSave_Click");
                 });
                 Tap(ManagerMenu(), "Terminal Settings");
 
                 Assert.Equal(!lWas, Settings.TerminalSettings.Default.ConsolidateLikeItems);
+                Assert.Equal("Counter Thermal", Settings.PrintingSettings.Default.ReceiptPrinterName);
                 Settings.TerminalSettings.Default.ConsolidateLikeItems = lWas;
+                Settings.PrintingSettings.Default.ReceiptPrinterName = lPrinter;
                 Settings.TerminalSettings.Default.Save();
+                Settings.PrintingSettings.Default.Save();
                 Tap(mFx.Tabs.SelectedTabPage, "Close");
                 mFx.Call("timerMain_Tick", null, EventArgs.Empty);
                 Finish();

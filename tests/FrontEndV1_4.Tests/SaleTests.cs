@@ -30,7 +30,7 @@ namespace FrontEndV1_4.Tests
                 try { pSteps(lScreen); }
                 finally
                 {
-                    if (Doc(lScreen).ReceiptHeader != null) AnswerMessage("Yes");
+                    if (Doc(lScreen).ReceiptHeader != null) Ui.AnswerMessage("Yes");
                     lScreen.CancelReceipt();
                     mFx.Logout();
                 }
@@ -56,20 +56,6 @@ namespace FrontEndV1_4.Tests
         {
             Ui.WhenShown<xSalesOptions>(f => Ui.Call(f, pTileHandler, null, Tile()));
             Ui.Call(pScreen, "tileOptions_ItemClick", null, Tile());
-        }
-
-        /// <summary>Presses the given button of the next message box.</summary>
-        private static void AnswerMessage(string pButton)
-        {
-            var lTimer = new Timer { Interval = 50 };
-            lTimer.Tick += (s, e) =>
-            {
-                Form lBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
-                if (lBox == null) return;
-                lTimer.Dispose();
-                ((Button)Ui.Find(lBox, c => c is Button && c.Text.Replace("&", "") == pButton)).PerformClick();
-            };
-            lTimer.Start();
         }
 
         /// <summary>Ends an edit of the first line's cell, as the grid reports it.</summary>
@@ -296,7 +282,7 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(101L, Doc(lScreen).DetailList.Single().ItemNum);
                 Assert.Equal("16.20", Text(lScreen, "textTotal"));
 
-                AnswerMessage("Yes");
+                Ui.AnswerMessage("Yes");
                 Ui.Call(lScreen, "scCancelReceipt_ItemClick", null, null);
                 Assert.Equal(2L, PosFixture.Scalar("SELECT \"ReceiptType\" FROM \"ReceiptHeader\" WHERE \"ReceiptNum\" = @p0", lNum));
                 Assert.Empty(Doc(lScreen).DetailList);

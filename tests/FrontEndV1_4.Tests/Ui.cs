@@ -112,6 +112,20 @@ namespace FrontEndV1_4.Tests
             return lTimer;
         }
 
+        /// <summary>Presses the given button of the next message box.</summary>
+        public static void AnswerMessage(string pButton)
+        {
+            var lTimer = new System.Windows.Forms.Timer { Interval = 50 };
+            lTimer.Tick += (s, e) =>
+            {
+                Form lBox = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (lBox == null) return;
+                lTimer.Dispose();
+                ((Button)Ui.Find(lBox, c => c is Button && c.Text.Replace("&", "") == pButton)).PerformClick();
+            };
+            lTimer.Start();
+        }
+
         /// <summary>Presses the button (or tile item) whose text is given, as a person would.</summary>
         public static void Press(Control pRoot, string pText)
         {
