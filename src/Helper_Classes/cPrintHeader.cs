@@ -65,6 +65,7 @@ namespace FrontEndV1_4.Helper_Classes
             foreach (cDocTenderItem t in tndrs)
             {
                 this.PaymentAmt += cConvert.ToDecimal(t.Amount);
+                this.Payments.Add(new KeyValuePair<string, decimal>(t.TenderType, cConvert.ToDecimal(t.Amount)));
                 if (tndr1 == "")
                 {
                     tndr1 = t.TenderType;
@@ -125,6 +126,7 @@ namespace FrontEndV1_4.Helper_Classes
             foreach (Model.ReceiptTender t in tndrs)
             {
                 this.PaymentAmt += cConvert.ToDecimal(t.Amount);
+                this.Payments.Add(new KeyValuePair<string, decimal>(t.TenderType, cConvert.ToDecimal(t.Amount)));
                 if (tndr1 == "")
                 {
                     tndr1 = t.TenderType;
@@ -179,6 +181,10 @@ namespace FrontEndV1_4.Helper_Classes
         public string Notes4 { get; set; }
         public string NotesLong { get; set; }
         public decimal PaymentAmt { get; set; }
+        /// <summary>
+        /// Every tender's type and amount, in the order PaymentAmt sums them.
+        /// </summary>
+        public List<KeyValuePair<string, decimal>> Payments { get; } = new List<KeyValuePair<string, decimal>>();
         public string Phone { get; set; }
         public DateTime ReceiptDateTime { get; set; }
         /// <summary>

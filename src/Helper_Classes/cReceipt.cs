@@ -33,11 +33,9 @@ namespace FrontEndV1_4.Helper_Classes
         {
             List<cPrintDetail> lDetails = new List<cPrintDetail>();
             foreach (ReceiptDetail lDetail in cReceiptDetail.getList(pHeader)) lDetails.Add(new cPrintDetail(lDetail));
-            List<KeyValuePair<string, decimal>> lPayments = new List<KeyValuePair<string, decimal>>();
-            foreach (ReceiptTender lTender in cReceiptTender.getList(pHeader)) lPayments.Add(new KeyValuePair<string, decimal>(lTender.TenderType, cConvert.ToDecimal(lTender.Amount)));
             List<cPrintTender> lTenders = new List<cPrintTender>();
             foreach (ReceiptTender lTender in cReceiptTender.getEps(pHeader)) lTenders.Add(new cPrintTender(lTender));
-            return new xrReceipt(new cPrintHeader(pHeader), lDetails, lPayments, lTenders, pReprint, false);
+            return new xrReceipt(new cPrintHeader(pHeader), lDetails, lTenders, pReprint, false);
         }
     }
 }

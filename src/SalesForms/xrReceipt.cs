@@ -13,7 +13,7 @@ namespace FrontEndV1_4.SalesForms
     /// </summary>
     public partial class xrReceipt : XtraReport
     {
-        public xrReceipt(cPrintHeader pHeader, List<cPrintDetail> pDetails, List<KeyValuePair<string, decimal>> pPayments, List<cPrintTender> pTenders, bool pReprint, bool pMerchantCopy)
+        public xrReceipt(cPrintHeader pHeader, List<cPrintDetail> pDetails, List<cPrintTender> pTenders, bool pReprint, bool pMerchantCopy)
         {
             InitializeComponent();
             if (Settings.PrintingSettings.Default.ReceiptLayout == "Letter")
@@ -51,7 +51,7 @@ namespace FrontEndV1_4.SalesForms
             lTotals.Add(cReportLayout.Line("Tax", pHeader.Tax));
             lTotals.Add(cReportLayout.Line("Total", pHeader.Total));
             // Every payment; the change handed back on a sale (a negative cash tender) prints as Change below.
-            foreach (KeyValuePair<string, decimal> lPayment in pPayments)
+            foreach (KeyValuePair<string, decimal> lPayment in pHeader.Payments)
                 if (pHeader.Total <= 0 || lPayment.Value >= 0) lTotals.Add(cReportLayout.Line(lPayment.Key, lPayment.Value));
             lTotals.Add(cReportLayout.Line("Total Payments", pHeader.PaymentAmt));
             lTotals.Add(cReportLayout.Line("Change", Math.Abs(pHeader.ChangeDue)));
@@ -84,14 +84,12 @@ namespace FrontEndV1_4.SalesForms
         {
             List<cPrintDetail> lDetails = new List<cPrintDetail>();
             foreach (cDocDetailTemp lDetail in pDoc.DetailList) lDetails.Add(new cPrintDetail(lDetail));
-            List<KeyValuePair<string, decimal>> lPayments = new List<KeyValuePair<string, decimal>>();
             List<cPrintTender> lTenders = new List<cPrintTender>();
             foreach (cDocTenderItem lTender in pDoc.TenderList)
             {
-                lPayments.Add(new KeyValuePair<string, decimal>(lTender.TenderType, lTender.Amount));
                 if (lTender.TenderType == "Credit Card") lTenders.Add(new cPrintTender(lTender, pDoc.StoreName, pDoc.WkstName));
             } //foreach
-            cPrinter.PrintReceipt(new xrReceipt(new cPrintHeader(pDoc), lDetails, lPayments, lTenders, pReprint, true));
+            cPrinter.PrintReceipt(new xrReceipt(new cPrintHeader(pDoc), lDetails, lTenders, pReprint, true));
         }
     }
 }
