@@ -1,6 +1,4 @@
 using System;
-using System.Security.Cryptography;
-using System.Text;
 
 using IdeaBlade.Util;
 using Npgsql;
@@ -11,13 +9,10 @@ namespace AppHelper
 {
     /// <summary>
     /// The connection key of the data server: the PostgreSQL connection string built from the
-    /// server, database, user name and password kept in CompanySettings. The password
-    /// (DataPassword) and the key (DataServerKey) are stored encrypted with the program's key.
+    /// server, database, user name and password kept in CompanySettings.
     /// </summary>
     public static class ChangeSettings
     {
-        private const string cProgramKey = "FrontEndV1_4.DataServerKey";
-
         #region - Key -
         /// <summary>
         /// Forgets the built key (the stored parts stay), so BuildKey() makes it again.
@@ -35,7 +30,7 @@ namespace AppHelper
             CompanySettings lSet = CompanySettings.Default;
             if (String.IsNullOrEmpty(lSet.DataServer)) return false;
 
-            StoreKey(ConnectionString(lSet.DataUserName, Decrypt(lSet.DataPassword), lSet.DataServer, lSet.DataBase));
+            StoreKey(ConnectionString(lSet.DataUserName, lSet.DataPassword, lSet.DataServer, lSet.DataBase));
             lSet.Save();
             return true;
         }
@@ -47,7 +42,7 @@ namespace AppHelper
         {
             CompanySettings lSet = CompanySettings.Default;
             lSet.DataUserName = pUser;
-            lSet.DataPassword = Encrypt(pPassword);
+            lSet.DataPassword = pPassword;
             lSet.DataServer = pServer;
             lSet.DataBase = pDatabase;
             return BuildKey();
@@ -58,7 +53,7 @@ namespace AppHelper
         /// </summary>
         public static string ViewKey()
         {
-            return Decrypt(CompanySettings.Default.DataServerKey);
+            return CompanySettings.Default.DataServerKey;
         }
 
         /// <summary>
@@ -140,52 +135,10 @@ namespace AppHelper
 
         private static void StoreKey(string pKey)
         {
-            CompanySettings.Default.DataServerKey = Encrypt(pKey);
+            CompanySettings.Default.DataServerKey = pKey;
             IdeaBladeConfig lConfig = IdeaBladeConfig.Instance;
             if (!String.IsNullOrEmpty(pKey) && lConfig.RdbKeys.Count > 0)
                 lConfig.RdbKeys[0].Connection = pKey;
-        }
-
-        private static SymmetricAlgorithm Cipher()
-        {
-            Aes lAes = Aes.Create();
-            using (SHA256 lSha = SHA256.Create())
-                lAes.Key = lSha.ComputeHash(Encoding.UTF8.GetBytes(cProgramKey));
-            using (MD5 lMd5 = MD5.Create())
-                lAes.IV = lMd5.ComputeHash(Encoding.UTF8.GetBytes(cProgramKey));
-            return lAes;
-        }
-
-        private static string Encrypt(string pText)
-        {
-            if (String.IsNullOrEmpty(pText)) return "";
-            using (SymmetricAlgorithm lAes = Cipher())
-            using (ICryptoTransform lEnc = lAes.CreateEncryptor())
-            {
-                byte[] lBytes = Encoding.UTF8.GetBytes(pText);
-                return Convert.ToBase64String(lEnc.TransformFinalBlock(lBytes, 0, lBytes.Length));
-            }
-        }
-
-        /// <summary>
-        /// "" for an empty or unreadable value.
-        /// </summary>
-        private static string Decrypt(string pText)
-        {
-            if (String.IsNullOrEmpty(pText)) return "";
-            try
-            {
-                using (SymmetricAlgorithm lAes = Cipher())
-                using (ICryptoTransform lDec = lAes.CreateDecryptor())
-                {
-                    byte[] lBytes = Convert.FromBase64String(pText);
-                    return Encoding.UTF8.GetString(lDec.TransformFinalBlock(lBytes, 0, lBytes.Length));
-                }
-            }
-            catch
-            {
-                return "";
-            }
         }
         #endregion
     }

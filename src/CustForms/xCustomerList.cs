@@ -134,7 +134,7 @@ namespace FrontEndV1_4.CustForms
         {
             mResult.isContinue = true;
             mResult.isClear = true;
-            mResult.Customer = null;
+            mResult.Customer = Form1.mPersMgr.GetNullEntity<Customer>();
             Close();
         }
 

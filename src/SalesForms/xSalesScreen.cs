@@ -532,7 +532,7 @@ namespace FrontEndV1_4.SalesForms
                 if (r.isContinue)
                 {
                     docHeader.Customer = r.Customer;
-                    docHeader.CustomerCode = r.isClear ? (long?)null : r.Customer.CustomerCode;
+                    docHeader.CustomerCode = r.Customer.CustomerCode;
                     UpdateTotals();
                 }
             }

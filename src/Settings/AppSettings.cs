@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Database versions required by the program and found on the data server.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class AppSettings : ApplicationSettingsBase {
 
         private static AppSettings defaultInstance = ((AppSettings)(ApplicationSettingsBase.Synchronized(new AppSettings())));

@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Time of the last successful validation.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class AuthSettings : ApplicationSettingsBase {
 
         private static AuthSettings defaultInstance = ((AuthSettings)(ApplicationSettingsBase.Synchronized(new AuthSettings())));

@@ -1,15 +1,11 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// The company, store and data-server settings of this workstation. DataServer, DataBase,
     /// DataUserName and DataPassword are the parts of the data-server connection and DataServerKey
-    /// the connection string built from them; AppHelper.ChangeSettings keeps the password and the key
-    /// encrypted.
+    /// the connection string built from them (AppHelper.ChangeSettings).
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class CompanySettings : ApplicationSettingsBase {
 
         private static CompanySettings defaultInstance = ((CompanySettings)(ApplicationSettingsBase.Synchronized(new CompanySettings())));

@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// DataCap servers and PIN pad device ids.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class DataCapSettings : ApplicationSettingsBase {
 
         private static DataCapSettings defaultInstance = ((DataCapSettings)(ApplicationSettingsBase.Synchronized(new DataCapSettings())));

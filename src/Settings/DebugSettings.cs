@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Which parts of the program write to the debug log.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class DebugSettings : ApplicationSettingsBase {
 
         private static DebugSettings defaultInstance = ((DebugSettings)(ApplicationSettingsBase.Synchronized(new DebugSettings())));

@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Mercury merchant accounts, invoice counters and servers.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class EpsMercurySettings : ApplicationSettingsBase {
 
         private static EpsMercurySettings defaultInstance = ((EpsMercurySettings)(ApplicationSettingsBase.Synchronized(new EpsMercurySettings())));

@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Card processors and the Authorize.Net gateway fields.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class EpsSettings : ApplicationSettingsBase {
 
         private static EpsSettings defaultInstance = ((EpsSettings)(ApplicationSettingsBase.Synchronized(new EpsSettings())));

@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Inventory lists and the last sku the program created.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class InvSettings : ApplicationSettingsBase {
 
         private static InvSettings defaultInstance = ((InvSettings)(ApplicationSettingsBase.Synchronized(new InvSettings())));

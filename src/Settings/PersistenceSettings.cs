@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Remote persistence server given by the validation.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class PersistenceSettings : ApplicationSettingsBase {
 
         private static PersistenceSettings defaultInstance = ((PersistenceSettings)(ApplicationSettingsBase.Synchronized(new PersistenceSettings())));

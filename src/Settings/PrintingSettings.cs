@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Printers, layouts, cash drawer and pole display of this terminal.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class PrintingSettings : ApplicationSettingsBase {
 
         private static PrintingSettings defaultInstance = ((PrintingSettings)(ApplicationSettingsBase.Synchronized(new PrintingSettings())));

@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Item lines printed on the receipt.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class ReceiptSettings : ApplicationSettingsBase {
 
         private static ReceiptSettings defaultInstance = ((ReceiptSettings)(ApplicationSettingsBase.Synchronized(new ReceiptSettings())));

@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Values entered for the next card transaction only.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class TempSettings : ApplicationSettingsBase {
 
         private static TempSettings defaultInstance = ((TempSettings)(ApplicationSettingsBase.Synchronized(new TempSettings())));

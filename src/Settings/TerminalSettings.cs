@@ -1,12 +1,9 @@
-using System.CodeDom.Compiler;
 using System.Configuration;
-using System.Runtime.CompilerServices;
 
 namespace FrontEndV1_4.Settings {
     /// <summary>
     /// Behaviour of this terminal's sales screen.
     /// </summary>
-    [CompilerGenerated(), GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
     public sealed partial class TerminalSettings : ApplicationSettingsBase {
 
         private static TerminalSettings defaultInstance = ((TerminalSettings)(ApplicationSettingsBase.Synchronized(new TerminalSettings())));

@@ -53,6 +53,11 @@ namespace FrontEndV1_4.Tests
                 cDocHeaderTemp lDoc = Doc(lScreen);
                 Assert.Equal("C-77", lDoc.Customer.CustomerId);
                 Assert.Equal(PosFixture.Scalar("SELECT \"CustomerCode\" FROM \"Customer\" WHERE \"CustomerId\" = 'C-77'"), lDoc.CustomerCode);
+
+                Ui.WhenShown<CustForms.xCustomerList>(l => Ui.Click(l, "buttonClear_Click"));
+                Ui.Call(lScreen, "tileCustomerList_ItemClick", null, new TileItemEventArgs());
+                Assert.True(lDoc.Customer.IsNullEntity);
+                Assert.Equal("", lDoc.CustomerName);
                 Leave(lScreen);
             });
         }

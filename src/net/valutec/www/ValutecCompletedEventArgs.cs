@@ -1,24 +1,12 @@
 namespace FrontEndV1_4.net.valutec.www {
-    // The *CompletedEventArgs classes of the generated Valutec web service proxy: each carries the
-    // call's results, Result being the first (read after RaiseExceptionIfNecessary).
+    // The *CompletedEventArgs classes of the Valutec web service proxy, which the proxy's
+    // completed callbacks create and hand to the *Completed events.
 
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.2046.0")]
     public abstract class ValutecCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
-
-        private object[] results;
 
         internal ValutecCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) :
                 base(exception, cancelled, userState) {
-            this.results = results;
-        }
-
-        /// <remarks/>
-        public object Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return this.results[0];
-            }
         }
     }
 
