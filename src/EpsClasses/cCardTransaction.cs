@@ -404,7 +404,9 @@ namespace FrontEndV1_4.EpsClasses
 
             if (cTest == "DataCap")
             {
-                if (amount < 0)
+                // The tender's amount: a charge (positive) is returned to the card, a refund is
+                // charged again.
+                if (amount > 0)
                 {
                     if (cDataCapSecureDevice.isEMV())
                         response = cDataCap.Process_EMVReturn(amount, pReceiptNum);

@@ -798,6 +798,7 @@ namespace FrontEndV1_4.EpsClasses
 			aCardResponse.ReasonText = mResponse.ReasonText;
 			aCardResponse.AuthCode = mResponse.AuthCode;
 			aCardResponse.TransId = mResponse.TransId;
+			aCardResponse.RefNum = mResponse.TransId;
 
 			aCardResponse.CardType = mCardInfo.CardType;
 

@@ -92,6 +92,7 @@ namespace FrontEndV1_4.Helper_Classes
             this.Balance = aReply.Balance;
             this.CardHolderName = aReply.CardHolderName;
             this.CardNum = aReply.CardNum;
+            this.CardLast4 = cConvert.getSubstring(aReply.CardNum, (aReply.CardNum ?? "").Length - 4, 4);
             this.CmdStatus = aReply.CmdStatus;
             this.Code = aReply.Code;
             this.CVM = aReply.CVM;

@@ -69,16 +69,6 @@ namespace FrontEndV1_4.Tests
             Ui.Call(lControl, "OnClick", EventArgs.Empty);
         }
 
-        /// <summary>Runs the action and returns the text of each page it spooled, by report name.</summary>
-        private List<string> Spooled(string pReport, Action pAction)
-        {
-            Directory.CreateDirectory(mFx.SpoolFolder);
-            var lBefore = new HashSet<string>(Directory.GetFiles(mFx.SpoolFolder));
-            pAction();
-            return Directory.GetFiles(mFx.SpoolFolder).Where(f => !lBefore.Contains(f) && Path.GetFileName(f).Contains("-" + pReport))
-                .OrderBy(f => f).Select(File.ReadAllText).ToList();
-        }
-
         private static decimal OnHand(long pItem, long pStore)
         {
             return Convert.ToDecimal(PosFixture.Scalar("SELECT COALESCE(SUM(\"LocationOHQty\"), 0) FROM \"InvStoreQuantity\" WHERE \"ItemNum\" = @p0 AND \"InvGroupId\" = @p1", pItem, pStore));
@@ -123,7 +113,7 @@ namespace FrontEndV1_4.Tests
             Ui.Run(() =>
             {
                 LoginManager();
-                string lXoutBefore = Assert.Single(Spooled("xrXout", () => Option("tileXout_ItemClick")));
+                string lXoutBefore = Assert.Single(mFx.Spooled("xrXout", () => Option("tileXout_ItemClick")));
                 CashSale("1000");   // $20 + 8% tax = $21.60 cash
                 // A sale held, recalled and cancelled ($15 + 8% = $16.20) counts as cancelled, not voided.
                 SalesScreen.ScanSku("1010");
@@ -132,7 +122,7 @@ namespace FrontEndV1_4.Tests
                 Option("tileRecall_ItemClick");
                 Ui.AnswerMessage("Yes");
                 SalesScreen.CancelReceipt();
-                string lXout = Assert.Single(Spooled("xrXout", () => Option("tileXout_ItemClick")));
+                string lXout = Assert.Single(mFx.Spooled("xrXout", () => Option("tileXout_ItemClick")));
                 Assert.Equal(21.60m, Figure(lXout, "Cash") - Figure(lXoutBefore, "Cash"));
                 Assert.Equal(1.60m, Figure(lXout, "Tax") - Figure(lXoutBefore, "Tax"));
                 Assert.Equal(1m, Figure(lXout, "Units Sold") - Figure(lXoutBefore, "Units Sold"));
@@ -142,7 +132,7 @@ namespace FrontEndV1_4.Tests
                 long lZouts = (long)PosFixture.Scalar("SELECT COUNT(*) FROM \"Zout\"");
                 bool lFlag = false;
                 decimal lCounted = 0;
-                List<string> lZout = Spooled("xrZout", () =>
+                List<string> lZout = mFx.Spooled("xrZout", () =>
                 {
                     Ui.WhenShown<SalesForms.xZoutForm>(z =>
                     {
@@ -229,10 +219,10 @@ namespace FrontEndV1_4.Tests
                     Ui.Field<TextEdit>(f, "textQuantity").Text = "12";
                     Ui.Click(f, "buttonAddItem_Click");
                     Ui.WhenShown<Labels.xLabelMulti>(l => Ui.Click(l, "buttonPrint_Click"));
-                    lLabels = Spooled("XtraReport", () => Ui.Click(f, "buttonPrintLabels_Click"));
+                    lLabels = mFx.Spooled("XtraReport", () => Ui.Click(f, "buttonPrintLabels_Click"));
                     Ui.Field<CheckEdit>(f, "checkPickTicket").Checked = true;
                     Ui.Field<CheckEdit>(f, "checkPrintOnReceive").Checked = true;
-                    lPo = Spooled("xrPurchaseOrder", () => lPick = Spooled("xrPickTicket", () => Ui.Click(f, "buttonAccept_Click")));
+                    lPo = mFx.Spooled("xrPurchaseOrder", () => lPick = mFx.Spooled("xrPickTicket", () => Ui.Click(f, "buttonAccept_Click")));
                 });
                 Tap(ManagerMenu(), "Receive Misc");
 
@@ -322,7 +312,7 @@ namespace FrontEndV1_4.Tests
             var lMessages = new List<string>();
             List<string> lPages;
             using (Ui.CloseMessages(lMessages))
-                lPages = Spooled("xr" + pName, () => Ui.Call(pList, "tile" + pName + "_ItemClick", null, new TileItemEventArgs(lTile)));
+                lPages = mFx.Spooled("xr" + pName, () => Ui.Call(pList, "tile" + pName + "_ItemClick", null, new TileItemEventArgs(lTile)));
             if (lPages.Count == 0 && lMessages.Contains("No data for report")) return "";
             return Assert.Single(lPages);
         }

@@ -126,22 +126,26 @@ namespace FrontEndV1_4.Tests
 
             pPresent?.Invoke(GoodCard);
             lShown.Clear();
-            using (AnswerCardDialogs(GoodCard, lShown)) lDoc.AddTender(CardTender());
+            string lSlip;
+            using (AnswerCardDialogs(GoodCard, lShown)) lSlip = Assert.Single(mFx.Spooled("xrEpsSlip", () => lDoc.AddTender(CardTender())));
             Assert.Single(lDoc.TenderList);
             Assert.Contains(lShown, s => s.StartsWith("Approved"));
             Assert.NotEqual("", lDoc.TenderList[0].AuthCode);
+            Assert.Contains("XXXXXXXXXXXX1111", lSlip);
 
             lShown.Clear();
-            // RunReturn with the tender: Authorize.net voids/refunds, Mercury returns; DataCap (as its
-            // comment says) runs a sale for a positive amount.
+            // RunReturn with the tender: Authorize.net voids the same-day charge it names, Mercury
+            // returns it by its record number (both answer with its approval); DataCap returns the
+            // amount to the card the device reads.
+            string lFirstAuth = lDoc.TenderList[0].AuthCode;
             using (AnswerCardDialogs(GoodCard, lShown)) Assert.True(lDoc.RemoveTender(lDoc.TenderList[0]));
-            Assert.Contains(lShown, s => s.StartsWith("Approved"));
+            Assert.Contains(lShown, s => s.StartsWith("Approved") && (pPresent == null ? s.Contains("Approval: " + lFirstAuth) : s.Contains("Amount: -21.60")));
             lDoc.TenderList.Clear();
 
             using (AnswerCardDialogs(GoodCard, lShown)) lDoc.AddTender(CardTender());
             string lAuth = lDoc.TenderList.Single().AuthCode;
             cPersMgr.SaveChanges_base(lDoc.GenerateReceipt());
-            Assert.Equal(1L, PosFixture.Scalar("SELECT count(*) FROM \"ReceiptCharge\" c JOIN \"ReceiptTender\" t ON t.\"Id\" = c.\"TenderID\" WHERE t.\"ReceiptNum\" = @p0 AND c.\"ApprovalCode\" = @p1 AND t.\"Amount\" = 21.60", lDoc.DocNum, lAuth));
+            Assert.Equal(1L, PosFixture.Scalar("SELECT count(*) FROM \"ReceiptCharge\" c JOIN \"ReceiptTender\" t ON t.\"Id\" = c.\"TenderID\" WHERE t.\"ReceiptNum\" = @p0 AND c.\"ApprovalCode\" = @p1 AND t.\"Amount\" = 21.60 AND c.\"TransNum\" <> ''", lDoc.DocNum, lAuth));
             Assert.EndsWith("1111", (string)PosFixture.Scalar("SELECT c.\"MaskedCardNumber\" FROM \"ReceiptCharge\" c JOIN \"ReceiptTender\" t ON t.\"Id\" = c.\"TenderID\" WHERE t.\"ReceiptNum\" = @p0", lDoc.DocNum));
         }
 

@@ -5,6 +5,7 @@
 // InitializePersistanceManager and ValidateDataServerInfo. The test's own rows are added by SQL.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -31,6 +32,16 @@ namespace FrontEndV1_4.Tests
 
         public Form1 MainForm;
         public string SpoolFolder { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "printed"); } }
+
+        /// <summary>Runs the action and returns the text of each page it spooled, by report name.</summary>
+        public List<string> Spooled(string pReport, Action pAction)
+        {
+            Directory.CreateDirectory(SpoolFolder);
+            var lBefore = new HashSet<string>(Directory.GetFiles(SpoolFolder));
+            pAction();
+            return Directory.GetFiles(SpoolFolder).Where(f => !lBefore.Contains(f) && Path.GetFileName(f).Contains("-" + pReport))
+                .OrderBy(f => f).Select(File.ReadAllText).ToList();
+        }
 
         public PosFixture()
         {
