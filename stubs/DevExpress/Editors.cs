@@ -37,9 +37,7 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) { return MessageBox.Show(text, caption, buttons); }
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
     }
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
@@ -285,8 +283,6 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemCheckEdit Properties { get; private set; }
-
-        public object EditValue { get { return Checked; } set { Checked = Convert.ToBoolean(value); } }
     }
 
     /// <summary>
@@ -393,9 +389,9 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, Delete, OK, Undo, Redo, Search, Clear, DropDown }
+    public enum BorderStyles { Default, NoBorder, Simple }
+    public enum TextEditStyles { Standard, DisableTextEditor }
+    public enum ButtonPredefines { Combo, Plus }
 
     /// <summary>
     /// A button of a button edit (stored only; the Windows Forms control draws its own).
@@ -442,7 +438,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, Numeric }
 
     public class MaskProperties
     {
@@ -504,8 +500,6 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get { return mTextEditStyle; } set { mTextEditStyle = value; OnChanged(); } }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
-
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         private decimal mMinValue, mMaxValue;
@@ -513,7 +507,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MinValue { get { return mMinValue; } set { mMinValue = value; OnChanged(); } }
         public decimal MaxValue { get { return mMaxValue; } set { mMaxValue = value; OnChanged(); } }
         public DefaultBoolean AllowNullInput { get; set; }
-        public bool IsFloatValue { get; set; } = true;
     }
 
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
@@ -526,7 +519,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private ComboBox mOwner;
 
-        public RepositoryItemComboBox() { }
         internal RepositoryItemComboBox(ComboBox pOwner) { mOwner = pOwner; }
 
         /// <summary>

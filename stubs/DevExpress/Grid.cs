@@ -121,7 +121,6 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public RepositoryItem ColumnEdit { get; set; }
         public int MaxWidth { get; set; }
-        public GridView View { get { return mView; } }
 
         public string Caption { get { return mCaption; } set { mCaption = value ?? ""; Changed(); } }
         public string FieldName { get { return mFieldName; } set { mFieldName = value ?? ""; Changed(); } }
@@ -154,11 +153,6 @@ namespace DevExpress.XtraGrid.Columns
         private readonly GridView mView;
 
         public GridColumnCollection(GridView pView) { mView = pView; }
-
-        public GridColumn this[string fieldName]
-        {
-            get { foreach (GridColumn c in this) if (c.FieldName == fieldName) return c; return null; }
-        }
 
         public void AddRange(GridColumn[] columns) { foreach (GridColumn c in columns) Add(c); }
 
@@ -240,8 +234,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class InitNewRowEventArgs : EventArgs
     {
-        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
-        public int RowHandle { get; private set; }
     }
 
     public class GridOptionsView
@@ -484,10 +476,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return lIndex >= 0 && mList != null && lIndex < mList.Count ? mList[lIndex] : null;
         }
 
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
-
         public object GetRowCellValue(int rowHandle, GridColumn column) { return cFieldAccess.GetValue(GetRow(rowHandle), column.FieldName); }
-        public object GetRowCellValue(int rowHandle, string fieldName) { return cFieldAccess.GetValue(GetRow(rowHandle), fieldName); }
 
         public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
 
@@ -542,7 +531,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveFirst() { FocusedRowHandle = 0; }
 
         /// <summary>
         /// Opens the editor of the focused cell.

@@ -26,11 +26,6 @@ namespace DevExpress.XtraReports.UI
     {
         public bool UseFont { get; set; } = true;
         public bool UseTextAlignment { get; set; } = true;
-        public bool UsePadding { get; set; } = true;
-        public bool UseForeColor { get; set; } = true;
-        public bool UseBackColor { get; set; } = true;
-        public bool UseBorders { get; set; } = true;
-        public bool UseBorderWidth { get; set; } = true;
     }
 
     /// <summary>
@@ -71,20 +66,12 @@ namespace DevExpress.XtraReports.UI
         public PointFloat LocationFloat { get; set; }
         public SizeF SizeF { get; set; }
         public Font Font { get; set; }
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
         public PaddingInfo Padding { get; set; }
         public TextAlignment TextAlignment { get; set; } = TextAlignment.TopLeft;
         public StylePriority StylePriority { get; } = new StylePriority();
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
         public XRControlCollection Controls { get; } = new XRControlCollection();
         public bool Visible { get; set; } = true;
-        public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
-        public bool WordWrap { get; set; } = true;
-        public bool Multiline { get; set; }
-        public float Dpi { get; set; } = 100F;
-        public float WidthF { get { return SizeF.Width; } set { SizeF = new SizeF(value, SizeF.Height); } }
         public float HeightF { get { return SizeF.Height; } set { SizeF = new SizeF(SizeF.Width, value); } }
 
         /// <summary>
@@ -120,7 +107,7 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public enum SummaryRunning { None, Group, Page, Report }
+    public enum SummaryRunning { None, Group }
     public enum SummaryFunc { Sum, Count, Avg, Min, Max }
 
     /// <summary>
@@ -131,7 +118,6 @@ namespace DevExpress.XtraReports.UI
         public SummaryRunning Running { get; set; }
         public SummaryFunc Func { get; set; }
         public string FormatString { get; set; } = "";
-        public bool IgnoreNullValues { get; set; }
     }
 
     public class XRLabel : XRControl
@@ -141,7 +127,6 @@ namespace DevExpress.XtraReports.UI
 
     public class XRLine : XRControl
     {
-        public int LineWidth { get; set; } = 1;
         internal override string GetPrintText(object pRow, IList<object> pScope) { return "\u0001"; }
     }
 
@@ -163,15 +148,12 @@ namespace DevExpress.XtraReports.UI
     public class GroupField
     {
         public GroupField() { FieldName = ""; }
-        public GroupField(string fieldName) : this(fieldName, XRColumnSortOrder.Ascending) { }
-        public GroupField(string fieldName, XRColumnSortOrder sortOrder) { FieldName = fieldName; SortOrder = sortOrder; }
         public string FieldName { get; set; }
         public XRColumnSortOrder SortOrder { get; set; } = XRColumnSortOrder.Ascending;
     }
 
     public class GroupFieldCollection : Collection<GroupField>
     {
-        public void AddRange(GroupField[] fields) { foreach (GroupField f in fields) Add(f); }
     }
 
     public class GroupHeaderBand : Band
@@ -191,29 +173,22 @@ namespace DevExpress.XtraReports.UI
     {
         public BandCollection Bands { get; } = new BandCollection();
         public object DataSource { get; set; }
-        public string DataMember { get; set; } = "";
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public int PageHeight { get; set; } = 1100;
         public int PageWidth { get; set; } = 850;
         public PaperKind PaperKind { get; set; } = PaperKind.Letter;
-        public bool Landscape { get; set; }
         public ReportUnit ReportUnit { get; set; }
         public string Version { get; set; }
         public string DisplayName { get; set; } = "";
         public string PrinterName { get; set; } = "";
         public bool ShowPrintMarginsWarning { get; set; } = true;
-        public bool ShowPrintStatusDialog { get; set; } = true;
         public PrintingSystem PrintingSystem { get; } = new PrintingSystem();
 
         public void BeginInit() { }
         public void EndInit() { }
 
-        public void CreateDocument() { }
-        public void Print() { Spool("Print" + (PrinterName != "" ? " to " + PrinterName : "")); }
         public void Print(string printerName) { Spool("Print to " + printerName); }
         public void ShowPreview() { Spool("Preview"); }
-        public void ShowPreviewDialog() { Spool("Preview"); }
-        public void ShowRibbonPreview() { Spool("Preview"); }
         public void ShowRibbonPreviewDialog() { Spool("Preview"); }
 
         #region - Text rendering -
@@ -372,11 +347,8 @@ namespace DevExpress.XtraReports.UI
 
         public ReportPrintTool(XtraReport report) { mReport = report; }
 
-        public PrintingSystem PrintingSystem { get { return mReport.PrintingSystem; } }
         public void Print() { mReport.Spool("Print" + (mReport.PrinterName != "" ? " to " + mReport.PrinterName : "")); }
         public void Print(string printerName) { mReport.Spool("Print to " + printerName); }
-        public void ShowPreview() { mReport.Spool("Preview"); }
-        public void ShowPreviewDialog() { mReport.Spool("Preview"); }
         public void ShowRibbonPreview() { mReport.Spool("Preview"); }
         public void ShowRibbonPreviewDialog() { mReport.Spool("Preview"); }
         public void Dispose() { }

@@ -118,10 +118,10 @@ namespace DevExpress.XtraTab
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
+    public enum BarDockStyle { Top, Bottom }
 
     [Flags]
-    public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
+    public enum BarCanDockStyle { Bottom = 16 }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -204,7 +204,6 @@ namespace DevExpress.XtraBars
         private const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
         private Control mForm;
 
-        public BarManager() { }
         public BarManager(IContainer container) { container.Add(this); }
 
         public List<Bar> Bars { get; } = new List<Bar>();

@@ -10,7 +10,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
-    public enum TileItemSize { Default, Small, Medium, Wide, Large }
+    public enum TileItemSize { Default, Small, Wide, Large }
 
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
 
@@ -188,8 +188,5 @@ namespace DevExpress.XtraEditors
     public class TileItemAppearances
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Selected { get; } = new AppearanceObject();
     }
 }

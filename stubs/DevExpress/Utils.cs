@@ -10,8 +10,8 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { True, False, Default }
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
-    public enum WordWrap { Default, Wrap, NoWrap }
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum WordWrap { Wrap, NoWrap }
+    public enum FormatType { None, DateTime }
 
     /// <summary>
     /// Display format of a column or editor: FormatString applied through String.Format.
@@ -41,8 +41,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     /// <summary>
@@ -68,7 +66,7 @@ namespace DevExpress.Utils
     public class AppearanceObject
     {
         private Font mFont;
-        private Color mForeColor = Color.Empty, mBackColor = Color.Empty, mBorderColor = Color.Empty;
+        private Color mForeColor = Color.Empty, mBackColor = Color.Empty;
 
         public AppearanceObject() { Options = new AppearanceOptions(); TextOptions = new TextOptions(this); }
 
@@ -78,7 +76,6 @@ namespace DevExpress.Utils
         public Font Font { get { return mFont; } set { mFont = value; OnChanged(); } }
         public Color ForeColor { get { return mForeColor; } set { mForeColor = value; OnChanged(); } }
         public Color BackColor { get { return mBackColor; } set { mBackColor = value; OnChanged(); } }
-        public Color BorderColor { get { return mBorderColor; } set { mBorderColor = value; OnChanged(); } }
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
 
@@ -121,16 +118,14 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Data
 {
-    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum ColumnSortOrder { None, Descending }
 }
 
 namespace DevExpress.XtraPrinting
 {
     public enum TextAlignment
     {
-        TopLeft = 1, TopCenter = 2, TopRight = 4, MiddleLeft = 16, MiddleCenter = 32, MiddleRight = 64,
-        BottomLeft = 256, BottomCenter = 512, BottomRight = 1024,
-        TopJustify = 2048, MiddleJustify = 4096, BottomJustify = 8192
+        TopLeft = 1, TopCenter = 2, TopRight = 4, MiddleLeft = 16
     }
 
     /// <summary>
@@ -142,7 +137,6 @@ namespace DevExpress.XtraPrinting
         {
             Left = left; Right = right; Top = top; Bottom = bottom; Dpi = dpi;
         }
-        public PaddingInfo(int left, int right, int top, int bottom) : this(left, right, top, bottom, 100F) { }
         public int Left { get; set; }
         public int Right { get; set; }
         public int Top { get; set; }
@@ -156,6 +150,5 @@ namespace DevExpress.XtraPrinting
     public class PrintingSystem
     {
         public bool ShowMarginsWarning { get; set; } = true;
-        public bool ShowPrintStatusDialog { get; set; } = true;
     }
 }

@@ -229,9 +229,6 @@ namespace IdeaBlade.Persistence
         }
 
         /// <summary>The first entity matching the query, or the null entity.</summary>
-        public T GetEntity<T>(EntityQuery pQuery) where T : Entity { return GetEntity<T>(pQuery, QueryStrategy.Normal); }
-
-        /// <summary>The first entity matching the query, or the null entity.</summary>
         public T GetEntity<T>(EntityQuery pQuery, QueryStrategy pStrategy) where T : Entity
         {
             EntityList<T> lList = GetEntities<T>(pQuery, pStrategy);

@@ -15,7 +15,7 @@ namespace IdeaBlade.Persistence
     public enum EntityQueryOp { EQ, NE, GT, GE, LT, LE, StartsWith, Contains, In, Between }
 
     /// <summary>Operators combining the last two clauses.</summary>
-    public enum EntityBooleanOp { And, Or }
+    public enum EntityBooleanOp { Or }
 
     /// <summary>Where a query is answered from.</summary>
     public enum QueryStrategy { Normal, CacheOnly, DataSourceThenCache }
@@ -60,9 +60,6 @@ namespace IdeaBlade.Persistence.Rdb
 
         /// <summary>Accepts related entities to fetch with the query (they are fetched when first navigated).</summary>
         public void AddSpan(params EntityRelation[] pRelations) { }
-
-        /// <summary>Orders ascending by a column.</summary>
-        public void AddOrderBy(EntityColumn pColumn) { AddOrderBy(pColumn, ListSortDirection.Ascending); }
 
         /// <summary>Orders by a column.</summary>
         public void AddOrderBy(EntityColumn pColumn, ListSortDirection pDirection)
