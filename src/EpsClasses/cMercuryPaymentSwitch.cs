@@ -126,8 +126,13 @@ namespace FrontEndV1_4.EpsClasses
             string lReply;
             try
             {
-                using (MercuryPay64Bit.wsSoapClient lClient = new MercuryPay64Bit.wsSoapClient())
-                    lReply = lClient.CreditTransaction(new TStream { Transaction = pTran }.ToXml(), cMercurySettings.WebPassword);
+                // Called off the form's thread: a reply the client hands back to a waiting form thread
+                // could wait out the timeout.
+                lReply = System.Threading.Tasks.Task.Run(() =>
+                {
+                    using (MercuryPay64Bit.wsSoapClient lClient = new MercuryPay64Bit.wsSoapClient())
+                        return lClient.CreditTransaction(new TStream { Transaction = pTran }.ToXml(), cMercurySettings.WebPassword);
+                }).Result;
             }
             catch (Exception ex)
             {
