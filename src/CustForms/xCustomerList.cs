@@ -39,7 +39,7 @@ namespace FrontEndV1_4.CustForms
         }
 
         /// <summary>
-        /// isContinue is true when a customer was selected or cleared (isClear, with no
+        /// isContinue is true when a customer was selected or cleared (isClear, with the null
         /// customer); closing the list leaves it false.
         /// </summary>
         public static cCustSelectItem ShowForm()

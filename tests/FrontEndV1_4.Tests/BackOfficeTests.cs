@@ -3,7 +3,6 @@
 // options and the manager menu as a manager with the drawer open.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

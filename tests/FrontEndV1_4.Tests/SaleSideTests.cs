@@ -2,7 +2,6 @@
 // and 19 (pole display on a screen), reached from the sales screen after logging in.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -106,17 +105,15 @@ namespace FrontEndV1_4.Tests
                 long lNum = Convert.ToInt64(PosFixture.Scalar("SELECT MAX(\"ReceiptNum\") FROM \"ReceiptHeader\" WHERE \"ReceiptType\" IN (0, 1)"));
 
                 List<string> lNums = null;
-                string[] lOld = SpoolFiles();
                 Ui.WhenShown<xReviewSales>(r =>
                 {
                     lNums = Ui.Field<EntityList<ReceiptHeader>>(r, "mReceiptHeader").Select(h => Convert.ToString(h.ReceiptNum)).ToList();
                     Ui.Click(r, "buttonPreview_Click");
                     Ui.Click(r, "buttonClose_Click");
                 });
-                Option(lScreen, "tileReviewSales_ItemClick");
+                string lPage = Assert.Single(mFx.Spooled("xrReceipt", () => Option(lScreen, "tileReviewSales_ItemClick")));
 
                 Assert.Contains(lNum.ToString(), lNums);
-                string lPage = Spooled("xrReceipt", lOld);
                 Assert.Contains("REPRINT", lPage);
                 Assert.Contains("Tomato Seeds", lPage);
                 Leave(lScreen);
@@ -162,7 +159,6 @@ namespace FrontEndV1_4.Tests
             Ui.Run(() =>
             {
                 xSalesScreen lScreen = LoginToScreen();
-                string[] lOld = SpoolFiles();
                 WhenTitled("Till Adjust", f =>
                 {
                     ((ComboBoxEdit)Ui.Find(f, c => c is ComboBoxEdit)).SelectedIndex = 1;
@@ -171,10 +167,9 @@ namespace FrontEndV1_4.Tests
                     lBoxes[1].Text = "Window cleaner";
                     Ui.Press(f, "OK");
                 });
-                Option(lScreen, "tileTillAdjust_ItemClick");
+                string lPage = Assert.Single(mFx.Spooled("xrTillAdjust", () => Option(lScreen, "tileTillAdjust_ItemClick")));
 
                 Assert.Equal(-20m, PosFixture.Scalar("SELECT \"Amount\" FROM \"ReceiptTender\" WHERE \"TenderType\" = 'Paid Out' AND \"LocationId\" = @p0 AND \"Reason\" = 'Window cleaner' AND \"ReceiptNum\" = 0", PosFixture.Wkst));
-                string lPage = Spooled("xrTillAdjust", lOld);
                 Assert.Contains("Till Paid Out Receipt", lPage);
                 Assert.Contains("Window cleaner", lPage);
                 Leave(lScreen);
@@ -284,19 +279,6 @@ namespace FrontEndV1_4.Tests
         private static TextEdit[] Boxes(Form pForm)
         {
             return pForm.Controls.OfType<TextEdit>().OrderBy(t => t.Top).ToArray();
-        }
-
-        private string[] SpoolFiles()
-        {
-            Directory.CreateDirectory(mFx.SpoolFolder);
-            return Directory.GetFiles(mFx.SpoolFolder);
-        }
-
-        /// <summary>The text of the one page of the report spooled since the files were listed.</summary>
-        private string Spooled(string pReport, string[] pOld)
-        {
-            string lFile = SpoolFiles().Except(pOld).Single(f => Path.GetFileName(f).Contains("-" + pReport));
-            return File.ReadAllText(lFile);
         }
         #endregion
     }

@@ -2,7 +2,6 @@
 // 9 (hold, recall, cancel), on the sales screen reached by logging in, and the rules they rest on.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -224,7 +223,6 @@ namespace FrontEndV1_4.Tests
             Session("manager", "secret", lScreen =>
             {
                 decimal lBefore = OnHand(100), lReceipts = DailyReceiptCount();
-                int lPrinted = Directory.Exists(mFx.SpoolFolder) ? Directory.GetFiles(mFx.SpoolFolder).Length : 0;
                 Scan(lScreen, "1000");
                 long lNum = Doc(lScreen).DocNum;
                 string lChange = "";
@@ -241,7 +239,7 @@ namespace FrontEndV1_4.Tests
                     Ui.WhenShown<Prompts.xChangeDue>(c => { lChange = Ui.Find(c, x => x is LabelControl).Text; c.Close(); });
                     Ui.Call(t, "buttonAccept_Click", null, EventArgs.Empty);
                 });
-                Ui.Call(lScreen, "scTender_ItemClick", null, null);
+                List<string> lPrinted = mFx.Spooled("xrReceipt", () => Ui.Call(lScreen, "scTender_ItemClick", null, null));
 
                 Assert.Equal("Change Due: 8.40", lChange);
                 Assert.Equal(21.60m, PosFixture.Scalar("SELECT \"Total\" FROM \"ReceiptHeader\" WHERE \"ReceiptNum\" = @p0 AND \"ReceiptType\" = 0", lNum));
@@ -249,9 +247,8 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(21.60m, PosFixture.Scalar("SELECT SUM(\"Amount\") FROM \"ReceiptTender\" WHERE \"ReceiptNum\" = @p0", lNum));
                 Assert.Equal(lBefore - 1, OnHand(100));
                 Assert.Equal(-1m, PosFixture.Scalar("SELECT \"Quantity\" FROM \"InvQtyAudit\" WHERE \"ItemNum\" = 100 ORDER BY \"Id\" DESC LIMIT 1"));
-                string[] lFiles = Directory.GetFiles(mFx.SpoolFolder).OrderBy(f => File.GetLastWriteTime(f)).ToArray();
-                Assert.True(lFiles.Length > lPrinted);
-                string lReceipt = File.ReadAllText(lFiles.Last());
+                Assert.NotEmpty(lPrinted);
+                string lReceipt = lPrinted.Last();
                 Assert.Contains("Claw Hammer", lReceipt);
                 Assert.Matches(@"Check\s+10\.00", lReceipt);
                 Assert.Matches(@"Cash\s+20\.00", lReceipt);
