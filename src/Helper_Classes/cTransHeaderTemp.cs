@@ -87,10 +87,8 @@ namespace FrontEndV1_4.Helper_Classes
 
                         if (ourline != null)
                         {
-                            // A merged scan always adds exactly one to the existing line, not the
-                            // passed quantity, so a scan with quantity 3 onto an existing line of
-                            // 2 gives 3, not 5.
-                            ourline.Quantity += 1;
+                            // A merged scan grows the existing line by the quantity added.
+                            ourline.Quantity += quantity;
 
                             trendDetailUpdated = true;
                         }

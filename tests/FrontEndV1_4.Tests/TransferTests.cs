@@ -35,16 +35,19 @@ namespace FrontEndV1_4.Tests
             return Assert.IsType<InvForms.xTransferListTab>(mFx.Tabs.SelectedTabPage);
         }
 
-        /// <summary>New Outgoing to the second store with one line, saved; returns its id.</summary>
-        private long NewTransfer(InvForms.xTransferListTab pList, string pBarcode, int pQty)
+        /// <summary>New Outgoing to the second store, the barcode added once per quantity, saved; returns its id.</summary>
+        private long NewTransfer(InvForms.xTransferListTab pList, string pBarcode, params int[] pQtys)
         {
             long lLast = Convert.ToInt64(PosFixture.Scalar("SELECT COALESCE(MAX(\"TransferId\"), 0) FROM \"TransferHeader\""));
             Ui.WhenShown<InvForms.xTransferEdit>(f =>
             {
                 Ui.Field<LookUpEdit>(f, "mInvGroupDestLE").EditValue = Dest;
-                Ui.Field<TextEdit>(f, "textBarcode").Text = pBarcode;
-                Ui.Field<TextEdit>(f, "textQuantity").Text = pQty.ToString();
-                Ui.Click(f, "buttonAddItem2_Click");
+                foreach (int lQty in pQtys)
+                {
+                    Ui.Field<TextEdit>(f, "textBarcode").Text = pBarcode;
+                    Ui.Field<TextEdit>(f, "textQuantity").Text = lQty.ToString();
+                    Ui.Click(f, "buttonAddItem2_Click");
+                }
                 Ui.Click(f, "buttonSaveChanges_Click");
             });
             Tap(pList, "New Outgoing");
@@ -162,9 +165,18 @@ namespace FrontEndV1_4.Tests
             {
                 InvForms.xTransferListTab lList = TransferList();
                 decimal lSource = OnHand(101, PosFixture.Store), lDest = OnHand(101, Dest);
-                long lId = NewTransfer(lList, "1010", 2);
+                // with like items consolidated, 2 then 3 of one barcode make one line of 5
+                bool lOld = Settings.TerminalSettings.Default.ConsolidateLikeItems;
+                long lId;
+                try
+                {
+                    Settings.TerminalSettings.Default.ConsolidateLikeItems = true;
+                    lId = NewTransfer(lList, "1010", 2, 3);
+                }
+                finally { Settings.TerminalSettings.Default.ConsolidateLikeItems = lOld; }
+                Assert.Equal("5", Convert.ToString(PosFixture.Scalar("SELECT string_agg(\"Quantity\"::text, ',') FROM \"TransferDetail\" WHERE \"TransferId\" = @p0", lId)));
                 Open(lList, lId, f => Ui.Click(f, "buttonShipReceive_Click"));
-                Assert.Equal(lSource - 2, OnHand(101, PosFixture.Store));
+                Assert.Equal(lSource - 5, OnHand(101, PosFixture.Store));
 
                 Open(lList, lId, f => Ui.Click(f, "buttonCancelTransfer_Click"));
                 Assert.Equal("t,f,t", Flags(lId));
