@@ -14,6 +14,7 @@ namespace FrontEndV1_4.CustForms
     {
         private Customer mCustomer;
         private Addresses mAddress;
+        private bool mCheckpointEnded;
 
         /// <summary>
         /// pCustomer may be a null entity. In that case Load replaces it with a new customer.
@@ -451,7 +452,19 @@ namespace FrontEndV1_4.CustForms
             // Rolling back discards all changes since the constructor's checkpoint, including a
             // customer created in Load. Closing without saving therefore leaves no partial record.
             cPersMgr.RollbackCheckpoint();
+            this.mCheckpointEnded = true;
             this.Close();
+        }
+
+        protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+        {
+            // Closing the window by any other means discards changes the same way as Close.
+            if (!this.mCheckpointEnded)
+            {
+                this.mCheckpointEnded = true;
+                cPersMgr.RollbackCheckpoint();
+            }
+            base.OnFormClosed(e);
         }
 
         private void buttonEditSave_Click(object sender, EventArgs e)
@@ -470,6 +483,7 @@ namespace FrontEndV1_4.CustForms
                 // sees every edit.
                 SaveFields();
                 cPersMgr.SaveChanges_base();
+                this.mCheckpointEnded = true;
                 this.Close();
             }
         }
