@@ -103,7 +103,10 @@ namespace FrontEndV1_4.EmpForms
 
                 SaveTimeClock();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Clock in was not saved: " + ex.Message);
+            }
 
             CheckLoginStatus();
         }
@@ -117,7 +120,10 @@ namespace FrontEndV1_4.EmpForms
 
                 SaveTimeClock();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show("Clock out was not saved: " + ex.Message);
+            }
 
             CheckLoginStatus();
         }
