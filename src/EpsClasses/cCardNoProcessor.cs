@@ -31,8 +31,11 @@ namespace FrontEndV1_4.EpsClasses
                 // Takes the text between index 2 and the first '^' of the swipe data. If '^' is at
                 // index 2 or earlier, the result is empty.
                 cnum = ExtractCardNum(value, 2);
-                CardNum = MaskCard(cnum);
-                ctype = FindCardType(cnum);
+                if (cnum.Length >= 4)
+                {
+                    CardNum = MaskCard(cnum);
+                    ctype = FindCardType(cnum);
+                }
                 cnum = "";
                 value = "";
             }
@@ -104,7 +107,7 @@ namespace FrontEndV1_4.EpsClasses
                     retval = "DISC";
                 }
             }
-            else if (sIndex == "51" || sIndex == "52" || sIndex == "53" || sIndex == "54")
+            else if (sIndex == "51" || sIndex == "52" || sIndex == "53" || sIndex == "54" || sIndex == "55")
             {
                 if (size == 16)
                 {
