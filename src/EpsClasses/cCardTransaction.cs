@@ -630,15 +630,11 @@ namespace FrontEndV1_4.EpsClasses
                 DateTime originalTimestamp = cConvert.ToDateTime(aOriginal.TimeStamp);
 
                 // A charge from an earlier day always counts as batched. For today's charges, the
-                // cut-off and the charge time are compared part by part, hour first, and the first
-                // part that is larger on the cut-off decides. For example, with a cut-off of
-                // 22:00:00 and a charge at 21:59:59, the hour 22 > 21, so the result is true.
-                // Equal or smaller parts fall through to the next part.
+                // cut-off and the charge time of day are compared as whole times, and a later
+                // cut-off decides. For example, with a cut-off of 22:00:00 and a charge at
+                // 21:59:59, 22:00:00 > 21:59:59, so the result is true.
                 if (DateTime.Today.Date > originalTimestamp.Date) result = true;
-                else if (targetBatchClosing.Hour > originalTimestamp.Hour) result = true;
-                else if (targetBatchClosing.Minute > originalTimestamp.Minute) result = true;
-                else if (targetBatchClosing.Second > originalTimestamp.Second) result = true;
-                else if (targetBatchClosing.Millisecond > originalTimestamp.Millisecond) result = true;
+                else if (targetBatchClosing.TimeOfDay > originalTimestamp.TimeOfDay) result = true;
                 else result = false;
             }
             catch { }
