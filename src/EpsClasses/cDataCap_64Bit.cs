@@ -56,16 +56,21 @@ namespace FrontEndV1_4.EpsClasses
                     var targetFileVersion = FileVersionInfo.GetVersionInfo(targetpath);
 
                     bool isNewerVersion = false;
-                    // Each part is checked on its own without requiring the higher parts to be
-                    // equal. For example, 2.0 against 1.5 counts as newer, but so does 1.9 against
-                    // 2.0 through the minor part.
+                    // A lower part is checked only when all higher parts are equal. For example,
+                    // 2.0 against 1.5 counts as newer, but 1.9 against 2.0 does not.
                     if (sourceFileVersion.ProductMajorPart > targetFileVersion.ProductMajorPart)
                         isNewerVersion = true;
-                    else if (sourceFileVersion.ProductMinorPart > targetFileVersion.ProductMinorPart)
+                    else if (sourceFileVersion.ProductMajorPart == targetFileVersion.ProductMajorPart
+                        && sourceFileVersion.ProductMinorPart > targetFileVersion.ProductMinorPart)
                         isNewerVersion = true;
-                    else if (sourceFileVersion.ProductBuildPart > targetFileVersion.ProductBuildPart)
+                    else if (sourceFileVersion.ProductMajorPart == targetFileVersion.ProductMajorPart
+                        && sourceFileVersion.ProductMinorPart == targetFileVersion.ProductMinorPart
+                        && sourceFileVersion.ProductBuildPart > targetFileVersion.ProductBuildPart)
                         isNewerVersion = true;
-                    else if (sourceFileVersion.ProductPrivatePart > targetFileVersion.ProductPrivatePart)
+                    else if (sourceFileVersion.ProductMajorPart == targetFileVersion.ProductMajorPart
+                        && sourceFileVersion.ProductMinorPart == targetFileVersion.ProductMinorPart
+                        && sourceFileVersion.ProductBuildPart == targetFileVersion.ProductBuildPart
+                        && sourceFileVersion.ProductPrivatePart > targetFileVersion.ProductPrivatePart)
                         isNewerVersion = true;
 
                     if (isNewerVersion)
