@@ -121,8 +121,8 @@ namespace FrontEndV1_4.EpsClasses
             else if (mCardInfo.Track2 != "")
             {
                 result += "&x_track2=" + mCardInfo.Track2;
-                // This passes Track1, not Track2.
-                ExtractCardNum(mCardInfo.Track1,0);
+                // Track 2 separates the card number with '=', which is mapped to '^' for parsing.
+                ExtractCardNum(mCardInfo.Track2.Replace('=', '^'),0);
             }
             else
             {
@@ -150,10 +150,9 @@ namespace FrontEndV1_4.EpsClasses
             int inlocation = strtemp.IndexOf("^");
             if (inlocation > 0)
             {
-                // The second Substring argument is a length, not an end position. For "B4111^..."
-                // with aIndex 1, inlocation is 5, which asks for 5 characters from index 1, one
-                // more than "4111". This throws if the '^' is the last character.
-                strSomecardnumber = strtemp.Substring(aIndex, inlocation);
+                // The second Substring argument is a length, so aIndex is taken off the '^'
+                // position. For "B4111^..." with aIndex 1, this gives "4111".
+                strSomecardnumber = strtemp.Substring(aIndex, inlocation - aIndex);
             }
  
             mCardInfo.CardNum = strSomecardnumber;
@@ -183,7 +182,7 @@ namespace FrontEndV1_4.EpsClasses
             // never tried against the other brands.
             if (passedin.StartsWith("4"))
             {
-                if (length == 14 || length == 17)
+                if (length == 13 || length == 16)
                 {
                     result = "VISA";
                 }
@@ -192,7 +191,7 @@ namespace FrontEndV1_4.EpsClasses
             {
                 if (passedin.StartsWith("34") || passedin.StartsWith("37"))
                 {
-                    if (length == 16)
+                    if (length == 15)
                     {
                         result = "AMEX";
                     }
@@ -201,16 +200,16 @@ namespace FrontEndV1_4.EpsClasses
                 {
                     if (passedin.StartsWith("65") || passedin.StartsWith("6011"))
                     {
-                        if (length == 17)
+                        if (length == 16)
                         {
                             result = "DISC";
                         }
                     }
                     else
                     {
-                        if (passedin.StartsWith("51") || passedin.StartsWith("52") || passedin.StartsWith("53") || passedin.StartsWith("54"))
+                        if (passedin.StartsWith("51") || passedin.StartsWith("52") || passedin.StartsWith("53") || passedin.StartsWith("54") || passedin.StartsWith("55"))
                         {
-                            if (length == 17)
+                            if (length == 16)
                             {
                                 result = "MC";
                             }
