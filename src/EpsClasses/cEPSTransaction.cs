@@ -36,6 +36,7 @@ namespace FrontEndV1_4.EpsClasses
 
     cCardResponse aCardResponse = new cCardResponse();
     string aTransaction = "";
+    private bool mInCreditFallback = false;
 
     #region credit card sale
 
@@ -148,7 +149,7 @@ namespace FrontEndV1_4.EpsClasses
         BuildCardInfo(aCardInfo);
         string StringNum;
 
-        StringNum = aCardInfo.CardNum.Substring(aCardInfo.CardNum.Length - 5, 4);
+        StringNum = aCardInfo.CardNum.Substring(aCardInfo.CardNum.Length - 4, 4);
 
         // A match also stores the original charge in mOrigTrans.
         bool validRefund = ValidateRefund(StringNum, aOriginal);
@@ -202,7 +203,7 @@ namespace FrontEndV1_4.EpsClasses
         BuildCardInfo(aCardInfo);
         string StringNum;
 
-        StringNum = aCardInfo.CardNum.Substring(aCardInfo.CardNum.Length - 5, 4);
+        StringNum = aCardInfo.CardNum.Substring(aCardInfo.CardNum.Length - 4, 4);
 
         bool validRefund = ValidateRefund(StringNum, aOriginal);
 
@@ -276,7 +277,7 @@ namespace FrontEndV1_4.EpsClasses
         decimal dvalueAmount2 = cConvert.ToDecimal(amtFull);
         double dvalueAmountX = (double)dvalueAmount2;
 
-        decimal dnewAmount = Math.Abs(Convert.ToDecimal(dvalueAmountX));
+        decimal dnewAmount = Math.Abs(Convert.ToDecimal(dvalueAmount));
 
 		    if (dnewAmount <= dvalueAmount2)
 		    {
@@ -496,7 +497,15 @@ namespace FrontEndV1_4.EpsClasses
       // is evaluated inside AuthNetCredit, and this method only hands back the shared response.
       if (response.ResponseCode == "3") {
 		  
-        AuthNetCredit(pCardInfo);
+        mInCreditFallback = true;
+        try
+        {
+          AuthNetCredit(pCardInfo);
+        }
+        finally
+        {
+          mInCreditFallback = false;
+        }
       }
       else
       EvalResponse(response);
@@ -550,7 +559,8 @@ namespace FrontEndV1_4.EpsClasses
       if (response.ResponseCode == "3")
       {
 		 
-        AuthNetVoid(pCardInfo);
+        if (!mInCreditFallback)
+          AuthNetVoid(pCardInfo);
 
         
       }
@@ -840,7 +850,7 @@ namespace FrontEndV1_4.EpsClasses
         if(aCardResponse.CardNum == "")
           aCardResponse.CardNum = "****";
       }
-		aCardResponse.Amount = mCardInfo.Amount;
+		aCardResponse.Amount = pResponse.Amount;
 
       aCardResponse.Code = pResponse.Code;
       aCardResponse.ReasonCode = pResponse.ReasonCode;
@@ -848,7 +858,7 @@ namespace FrontEndV1_4.EpsClasses
       aCardResponse.AuthCode = pResponse.AuthCode;
       aCardResponse.TransId = pResponse.TransId;
 
-		aCardResponse.CardType = mCardInfo.CardType;
+		aCardResponse.CardType = pResponse.CardType;
 
 			// Every branch shows the response box, so the cashier sees it whatever the code is.
 			if (mResponse.Code == "1")
@@ -918,7 +928,7 @@ namespace FrontEndV1_4.EpsClasses
         {
           mTempCard += "*";
         }
-        toCut = mCardInfo.CardNum.Substring(mCardInfo.CardNum.Length - 5, 4);
+        toCut = mCardInfo.CardNum.Substring(mCardInfo.CardNum.Length - 4, 4);
 
         mTempCard += toCut;
 
@@ -996,7 +1006,7 @@ namespace FrontEndV1_4.EpsClasses
       }
       else if (aCardInfo.Track2 != "")
       {
-        ExtractCardNum(aCardInfo, aCardInfo.Track1, 0);
+        ExtractCardNum(aCardInfo, aCardInfo.Track2.Replace('=', '^'), 0);
       }
       FindCardType(aCardInfo);
     }
@@ -1053,7 +1063,7 @@ namespace FrontEndV1_4.EpsClasses
         catch { }
 
         // A prefix of 4 with 13 or 16 digits is VISA. 34 or 37 with 15 digits is AMEX. 65 or 6011
-        // with 16 digits is DISC. 51 to 54 with 16 digits is MC. Any other prefix or length leaves
+        // with 16 digits is DISC. 51 to 55 with 16 digits is MC. Any other prefix or length leaves
         // the type empty, for example a 15-digit number starting with 4.
         if (one == "4")
         {
@@ -1067,7 +1077,7 @@ namespace FrontEndV1_4.EpsClasses
         {
           if (length == 16) { TempCardType = "DISC"; }
         }
-        else if (two == "51" | two == "52" | two == "53" | two == "54")
+        else if (two == "51" | two == "52" | two == "53" | two == "54" | two == "55")
         {
           if (length == 16) { TempCardType = "MC"; }
         }
