@@ -14,7 +14,7 @@ namespace FrontEndV1_4.EpsClasses
         private string mParse = "";
 
         /// <summary>
-        /// Parses whatever is already held in mParse into a new cResponse. With no earlier
+        /// Parses whatever is already held in mParse into the held cResponse, or a new one if none. With no earlier
         /// HandleResponseCP call, mParse is empty and every field comes out as an empty string.
         /// </summary>
         public void HandleResponse()
@@ -44,9 +44,9 @@ namespace FrontEndV1_4.EpsClasses
 		/// </summary>
 		public void ParseResponse()
 		{
-                // Always replaces any response passed in earlier, so results land in a new object
-                // that the caller cannot reach.
-                mResponse = new cResponse();
+                // Reuses any response passed in earlier; a new object is made only when none was given.
+                if (mResponse == null)
+                    mResponse = new cResponse();
 			    String tempstring;
 
 			    tempstring = ParseString();
