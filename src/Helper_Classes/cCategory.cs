@@ -20,7 +20,7 @@ namespace FrontEndV1_4.Helper_Classes
             pQuery.AddOrderBy(CategoriesDataRow.DescriptionEntityColumn, ListSortDirection.Ascending);
 
             EntityList<Categories> pList = new EntityList<Categories>();
-            pList.ReplaceRange(cPersMgr.GetEntities<Categories>(pQuery, cPersMgr.DefaultStrategy));
+            pList.ReplaceRange(pPersMgr.GetEntities<Categories>(pQuery, cPersMgr.DefaultStrategy));
             return pList;
         }
     }
