@@ -20,7 +20,7 @@ namespace FrontEndV1_4.Helper_Classes
             pQuery.AddOrderBy(DepartmentsDataRow.DescriptionEntityColumn, ListSortDirection.Ascending);
 
             EntityList<Departments> pList = new EntityList<Departments>();
-            pList.ReplaceRange(cPersMgr.GetEntities<Departments>(pQuery, cPersMgr.DefaultStrategy));
+            pList.ReplaceRange(pPersMgr.GetEntities<Departments>(pQuery, cPersMgr.DefaultStrategy));
             return pList;
         }
     }
