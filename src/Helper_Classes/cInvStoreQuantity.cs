@@ -258,8 +258,8 @@ namespace FrontEndV1_4.Helper_Classes {
 
         /// <summary>
         /// Hands each modified quantity row to cQtyUpdate, then discards its local changes and
-        /// detaches it from the manager; any exception silently stops the loop and leaves the
-        /// remaining rows modified.
+        /// detaches it from the manager; any exception stops the loop, leaves the remaining rows
+        /// modified and is passed on to the caller.
         /// </summary>
         public static void UpdateFields() {
             EntityList<InvStoreQuantity> tList;
@@ -279,7 +279,7 @@ namespace FrontEndV1_4.Helper_Classes {
                     tQty.RemoveFromManager();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
         #endregion
     }
