@@ -291,13 +291,15 @@ namespace FrontEndV1_4.Helper_Classes {
         }
 
         /// <summary>
-        /// Expands each preference into LabelCount labels. A preference with no Inventory reaches
-        /// the Inventory constructor with null.
+        /// Expands each preference into LabelCount labels. A preference with no Inventory is
+        /// skipped.
         /// </summary>
         public static List<cLabelData> CreateLabels(List<cLabelPref> pList) {
             List<cLabelData> pNewList = new List<cLabelData>();
 
             foreach (cLabelPref alPref in pList) {
+                if (alPref.Inventory == null)
+                    continue;
                 List<cLabelData> pAddList = CreateLabels(alPref.Inventory, alPref.LabelCount);
                 if (pAddList.Count > 0)
                     pNewList.AddRange(pAddList);
