@@ -46,7 +46,7 @@ namespace FrontEndV1_4.Helper_Classes {
 
         /// <summary>
         /// Copies printable text from a finished label. Inventory stays null, so Barcode and the
-        /// Description getters return empty strings afterwards.
+        /// Description getters return the copied text afterwards.
         /// </summary>
         public cLabelPref(cLabelData pData) {
             _barcode = pData.Barcode;
@@ -87,12 +87,13 @@ namespace FrontEndV1_4.Helper_Classes {
         public int      Quantity { get; set; }
 
         /// <summary>
-        /// The getter always reads the SKU from Inventory. A null Inventory, or any other failure,
-        /// gives an empty string. The setter's backing field is never read back here.
+        /// The getter reads the SKU from Inventory. A null Inventory gives the stored value, and
+        /// any other failure gives an empty string.
         /// </summary>
         public string Barcode {
             get {
                 try {
+                    if (Inventory == null) return _barcode ?? "";
                     return cString.Trim(Inventory.Sku);
                 } catch {
                     return "";
@@ -102,12 +103,13 @@ namespace FrontEndV1_4.Helper_Classes {
         }
 
         /// <summary>
-        /// Same pattern as Barcode: the value comes from Inventory, and the setter only stores a
-        /// value that the getter ignores.
+        /// Same pattern as Barcode: the value comes from Inventory, and the stored value is used
+        /// when Inventory is null.
         /// </summary>
         public string Description {
             get {
                 try {
+                    if (Inventory == null) return _description ?? "";
                     return cString.Trim(Inventory.Description);
                 } catch {
                     return "";
@@ -119,6 +121,7 @@ namespace FrontEndV1_4.Helper_Classes {
         public string Description2 {
             get {
                 try {
+                    if (Inventory == null) return _description2 ?? "";
                     return cString.Trim(Inventory.Description2);
                 } catch {
                     return "";
@@ -130,6 +133,7 @@ namespace FrontEndV1_4.Helper_Classes {
         public string Description3 {
             get {
                 try {
+                    if (Inventory == null) return _description3 ?? "";
                     return cString.Trim(Inventory.Description3);
                 } catch {
                     return "";
@@ -141,6 +145,7 @@ namespace FrontEndV1_4.Helper_Classes {
         public string Description4 {
             get {
                 try {
+                    if (Inventory == null) return _description4 ?? "";
                     return cString.Trim(Inventory.Description4);
                 } catch {
                     return "";
