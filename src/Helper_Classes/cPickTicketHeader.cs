@@ -12,7 +12,7 @@ namespace FrontEndV1_4.Helper_Classes
     {
         /// <summary>
         /// No constructor assigns these notes, so they stay null unless a caller sets them.
-        /// hasDocNotes compares them with "", so a null note counts as present.
+        /// hasDocNotes treats a null note the same as an empty one.
         /// </summary>
         public string Notes1;
         public string Notes2;
@@ -161,17 +161,17 @@ namespace FrontEndV1_4.Helper_Classes
         #endregion
 
         /// <summary>
-        /// True when any note differs from "". Null notes count as non-empty.
+        /// True when any note is neither null nor "". Null notes count as empty.
         /// </summary>
         public bool hasDocNotes
         {
             get
             {
-                if (this.Notes1 != "") return true;
-                if (this.Notes2 != "") return true;
-                if (this.Notes3 != "") return true;
-                if (this.Notes4 != "") return true;
-                if (this.NotesLong != "") return true;
+                if (!string.IsNullOrEmpty(this.Notes1)) return true;
+                if (!string.IsNullOrEmpty(this.Notes2)) return true;
+                if (!string.IsNullOrEmpty(this.Notes3)) return true;
+                if (!string.IsNullOrEmpty(this.Notes4)) return true;
+                if (!string.IsNullOrEmpty(this.NotesLong)) return true;
                 return false;
             }
         }
