@@ -180,9 +180,9 @@ namespace FrontEndV1_4.Helper_Classes
 
             LoadDailyTotal(QueryStrategy.CacheOnly);
             LoadWeeklyTotal(QueryStrategy.CacheOnly);
-            LoadMonthTotal2(QueryStrategy.CacheOnly);
+            LoadMonthTotal2(QueryStrategy.Normal);
 
-            LoadWkstReceipts(QueryStrategy.CacheOnly);
+            LoadWkstReceipts(QueryStrategy.Normal);
 
             CheckDailyExists();
             CheckWeeklyExists();
