@@ -32,6 +32,7 @@ namespace FrontEndV1_4.PurchaseForms
         private string searchBarcode;
         private decimal? searchQty;
         private static string locationId;
+        private bool mCloseHandled;
 
         #endregion
 
@@ -93,6 +94,8 @@ namespace FrontEndV1_4.PurchaseForms
             {
                 var frm = new xReceiveMisc();
                 frm.ShowDialog();
+                // A close that skipped Cancel and Accept still discards what was added here.
+                if (!frm.mCloseHandled) cPersMgr.RollbackCheckpoint();
                 frm.Dispose();
                 // Runs once the dialog has closed, clearing cached entities that were loaded but
                 // never changed.
@@ -164,6 +167,7 @@ namespace FrontEndV1_4.PurchaseForms
         {
             // Undoes everything since the checkpoint taken in Load, then closes without saving.
             cPersMgr.RollbackCheckpoint();
+            mCloseHandled = true;
             Close();
         }
 
@@ -261,6 +265,8 @@ namespace FrontEndV1_4.PurchaseForms
 
         private void buttonAccept_Click(object sender, EventArgs e)
         {
+            mReceiveHeader.InvoiceNum = textInvoiceNum.Text;
+            mReceiveHeader.TotalFreight = cConvert.ToDecimalVar(textFreight.Text);
             // Gives each history entry a traceable origin, such as "Receiving: WS1-1005" for
             // workstation WS1, receiving number 1005.
             string ItemHistDesc = "Receiving: " + cString.Trim(mReceiveHeader.WkstName) + "-" + mReceiveHeader.ReceivingNum;
@@ -293,6 +299,7 @@ namespace FrontEndV1_4.PurchaseForms
             // The header and detail rows are saved in one call, after the stock updates and the
             // printing.
             cPersMgr.SaveChanges_base();
+            mCloseHandled = true;
             Close();
         }
 
