@@ -154,7 +154,7 @@ namespace FrontEndV1_4.Reports
         private void BgEmpTopSales_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             this.timerEmpTopSales.Stop();
-            this.EmpTopSalesData = (cEmpTopSalesResult)e.Result;
+            this.EmpTopSalesData = e.Error == null ? (cEmpTopSalesResult)e.Result : null;
             // On a null result this calls the click handler directly. Because the worker is still
             // set, the handler takes the print branch: it clears the status, skips printing, and
             // resets the worker, so the tile is ready to build again without a second click.
@@ -220,7 +220,7 @@ namespace FrontEndV1_4.Reports
         private void BgInvOnHand_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             this.timerInvOnHand.Stop();
-            this.InvOnHandData = (cInvOnHandResult)e.Result;
+            this.InvOnHandData = e.Error == null ? (cInvOnHandResult)e.Result : null;
             // A null result goes through the click handler's print branch, which resets the worker
             // without printing.
             if (this.InvOnHandData == null) { tileInvOnHand_ItemClick(new object(), new TileItemEventArgs()); }
@@ -278,7 +278,7 @@ namespace FrontEndV1_4.Reports
         private void BgSalesByCatg_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             this.timerSalesByCatg.Stop();
-            this.salesByCatgData = (cSalesByCatgResult)e.Result;
+            this.salesByCatgData = e.Error == null ? (cSalesByCatgResult)e.Result : null;
             // A null result goes through the click handler's print branch, which resets the worker
             // without printing.
             if (this.salesByCatgData == null) { tileSalesByCatg_ItemClick(new object(), new TileItemEventArgs()); }
@@ -335,7 +335,7 @@ namespace FrontEndV1_4.Reports
         private void BgSalesByDept_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             this.timerSalesByDept.Stop();
-            this.salesByDeptData = (cSalesByDeptResult)e.Result;
+            this.salesByDeptData = e.Error == null ? (cSalesByDeptResult)e.Result : null;
             // A null result goes through the click handler's print branch, which resets the worker
             // without printing.
             if (this.salesByDeptData == null) { tileSalesByDept_ItemClick(new object(), new TileItemEventArgs()); }
@@ -397,7 +397,7 @@ namespace FrontEndV1_4.Reports
             this.timerSalesByItem.Stop();
             // A null result goes through the click handler's print branch, which resets the worker
             // without printing.
-            this.salesByItemData = (cSalesByItemResult)e.Result;
+            this.salesByItemData = e.Error == null ? (cSalesByItemResult)e.Result : null;
             if (this.salesByItemData == null) { tileSalesByItem_ItemClick(new object(), new TileItemEventArgs()); }
             else { try { this.tileSalesByItem.Elements[2].Text = "Complete"; } catch { } }
             this.tileSalesByItem.Enabled = true;
