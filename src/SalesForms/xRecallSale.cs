@@ -20,9 +20,10 @@ namespace FrontEndV1_4.SalesForms {
     }
     /// <summary>
     /// Blocks until the dialog closes and returns the recalled sale, or null when Close was
-    /// pressed. mReturn is static, so it is only reset by a button click on this form.
+    /// pressed or the window was closed. mReturn is static, so it is reset before each showing.
     /// </summary>
     public static cDocHeaderTemp ShowForm() {
+      mReturn = null;
       var f = new xRecallSale();
       f.ShowDialog();
       f.Dispose();
@@ -40,6 +41,8 @@ namespace FrontEndV1_4.SalesForms {
       // The binding source is attached before filling, so the grid sees the held receipts as they
       // are added.
       mReceiptHeader.ReplaceRange(cReceiptHeader.getHeld());
+      // With no held receipts no focus change follows, so the progress box is closed here.
+      if (mReceiptHeader.Count == 0) cProgressBox.Close();
 
       mReceiptDetail = new EntityList<ReceiptDetail>();
       mReceiptDetailBS.DataSource = mReceiptDetail;
