@@ -6,8 +6,8 @@ using FrontEndV1_4.Helper_Classes;
 namespace FrontEndV1_4.SalesForms {
   public partial class xSalesOptions : Form {
     /// <summary>
-    /// Static so ShowForm can still read it after the form is disposed. Nothing resets it between
-    /// calls, so every tile handler must assign it before closing.
+    /// Static so ShowForm can still read it after the form is disposed. ShowForm resets it before
+    /// each call, and every tile handler must assign it before closing.
     /// </summary>
     static SalesOptions aSelected = SalesOptions.Cancel;
     bool docHasItems = false; 
@@ -28,6 +28,7 @@ namespace FrontEndV1_4.SalesForms {
     //----------------------
     //
     public static SalesOptions ShowForm(bool hasItems) {
+      aSelected = SalesOptions.Cancel;
       xSalesOptions form = new xSalesOptions(hasItems);
       
       form.ShowDialog();
