@@ -208,7 +208,9 @@ namespace FrontEndV1_4.SalesForms
             {
                 this.isNewRow = false;
                 string barcode = this.isNewItemNum;
-                docHeader.AddDetail(barcode, IdeaBlade.Persistence.QueryStrategy.Normal, 1, true);
+                decimal qty = (decimal)1;
+                if (docHeader.DocType == 1) qty = (decimal)-1;
+                docHeader.AddDetail(barcode, IdeaBlade.Persistence.QueryStrategy.Normal, qty, true);
                 this.mDocDetailGV.RefreshData();
 
                 docHeader.ProcessPromos();
