@@ -48,7 +48,7 @@ namespace FrontEndV1_4
                 System.Net.Mail.SmtpClient smtp = new System.Net.Mail.SmtpClient();
                 smtp.Host = "smtp.gmail.com";
                 smtp.Port = 587;
-                smtp.Credentials = new System.Net.NetworkCredential("alerts@support-desk.example", "SMTP_PASSWORD");
+                smtp.Credentials = new System.Net.NetworkCredential("alerts@support-desk.example", Environment.GetEnvironmentVariable("SMTP_PASSWORD"));
                 smtp.EnableSsl = true;
                 smtp.Send(mailMessage);
                 // Only set after Send returns, so the closing message claims a case was opened
