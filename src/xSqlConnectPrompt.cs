@@ -351,8 +351,8 @@ namespace FrontEndV1_4
                     if (vScript.Version > vVersion)
                     {
                         TraceFns.WriteLineIf(true, "Attempting to run change script version: " + vScript.Version.ToString());
-                        // A failing script is only traced and the loop moves on to the next one.
-                        // The caller gets no signal that the structure is incomplete.
+                        // A failing script is traced and the exception is passed on, so no later
+                        // script runs on an incomplete structure.
                         try
                         {
                             UiHelper.UpgradeDB(mUsername, mPassword, mServer, mDatabase, vScript.UpgradeScript);
@@ -360,6 +360,7 @@ namespace FrontEndV1_4
                         catch (Exception ex)
                         {
                             TraceFns.WriteLineIf(true, "Error Running Change Script: " + ex.Message + "---------" + ex.StackTrace);
+                            throw;
                         }
                     }
                 }
@@ -378,11 +379,13 @@ namespace FrontEndV1_4
             {
                 string errorMsg = ex.Message;
                 TraceFns.WriteLineIf(true, "Exception on populating new database. Message: " + errorMsg);
+                throw;
             }
             catch (Exception ex)
             {
                 string errorMsg = ex.Message;
                 TraceFns.WriteLineIf(true, "Exception on populating new database. Message: " + errorMsg);
+                throw;
             }
             finally
             {
@@ -398,14 +401,14 @@ namespace FrontEndV1_4
 
         private void mCreateDBButton_Click(object sender, EventArgs e)
         {
+            if (this.backgroundWorker1.IsBusy) return;
             if (CheckSmoInstalled())
             {
                 if (CheckEnteredSettings())
                 {
                     isCreateNewDB = true;
                     // The flag has to be set before RunWorkerAsync, because DoWork reads it on the
-                    // worker thread. A second click while the worker is busy makes RunWorkerAsync
-                    // throw.
+                    // worker thread. A click while the worker is busy is ignored.
                     this.backgroundWorker1.RunWorkerAsync();
                     this.lblProcessing.Visible = true;
                 }
@@ -525,6 +528,7 @@ namespace FrontEndV1_4
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.lblProcessing.Visible = false;
+            if (e.Error != null) XtraMessageBox.Show(e.Error.Message);
             if (createDBSuccess) XtraMessageBox.Show("Database is created successfully.");
             if (restoreDBSuccess) XtraMessageBox.Show("Database is restored successfully.");
 
@@ -714,15 +718,15 @@ namespace FrontEndV1_4
 
                     EntityList<Employee> vTemp = new EntityList<Employee>();
                     RdbQuery qryTemp = new RdbQuery(typeof(Employee));
-                    // Only the employee that matches the first entry's CompanyCode and EmployeeId
-                    // is read back and saved. Other imported employees stay in the cache without
-                    // being inserted.
+                    // The employee that matches the first entry's CompanyCode and EmployeeId is
+                    // fetched first. Every Employee then in the cache, including all imported
+                    // ones, is read back and saved.
                     qryTemp.AddClause("CompanyCode", EntityQueryOp.EQ, vEmployee[0].CompanyCode);
                     qryTemp.AddClause("EmployeeId", EntityQueryOp.EQ, vEmployee[0].EmployeeId);
                     vTemp.ReplaceRange(sPersMgr.GetEntities<Employee>(qryTemp, QueryStrategy.Normal));
 
                     sPersMgr.ImportEntities(vEmployee, MergeStrategy.OverwriteChanges);
-                    vResult3.ReplaceRange(sPersMgr.GetEntities<Employee>(qryTemp, QueryStrategy.CacheOnly));
+                    vResult3.ReplaceRange(sPersMgr.GetEntities<Employee>(new RdbQuery(typeof(Employee)), QueryStrategy.CacheOnly));
 
                     foreach (Employee vRow in vResult3)
                     {
@@ -791,9 +795,6 @@ namespace FrontEndV1_4
                 sPersMgr.Logout();
                 sPersMgr.Disconnect();
 
-                //Change Key back to the cache file
-                ChangeSettings.ResetKey(conSetting, isLAN);
-
                 // This flag is set only here, after every section succeeds. RunWorkerCompleted
                 // reads it to report success and hide the create and restore buttons.
                 createDBSuccess = true;
@@ -805,10 +806,16 @@ namespace FrontEndV1_4
                 TraceFns.WriteLineIf(true, "Error Updating Data: " + ex.Message + "---------" + ex.StackTrace);
                 MessageBox.Show(errorMsg + Environment.NewLine + ex.StackTrace);
             }
+            finally
+            {
+                //Change Key back to the cache file
+                ChangeSettings.ResetKey(conSetting, isLAN);
+            }
         }
 
         private void mRestoreDBButton_Click(object sender, EventArgs e)
         {
+            if (this.backgroundWorker1.IsBusy) return;
             if (CheckEnteredSettings())
             {
                 string chosenFile = "";
