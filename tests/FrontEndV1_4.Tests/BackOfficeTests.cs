@@ -221,6 +221,8 @@ namespace FrontEndV1_4.Tests
                     lLabels = mFx.Spooled("XtraReport", () => Ui.Click(f, "buttonPrintLabels_Click"));
                     Ui.Field<CheckEdit>(f, "checkPickTicket").Checked = true;
                     Ui.Field<CheckEdit>(f, "checkPrintOnReceive").Checked = true;
+                    Ui.Field<TextEdit>(f, "textInvoiceNum").Text = "INV-9";
+                    Ui.Field<TextEdit>(f, "textFreight").Text = "7.50";
                     lPo = mFx.Spooled("xrPurchaseOrder", () => lPick = mFx.Spooled("xrPickTicket", () => Ui.Click(f, "buttonAccept_Click")));
                 });
                 Tap(ManagerMenu(), "Receive Misc");
@@ -229,6 +231,7 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(lStock + 12, OnHand(102, PosFixture.Store));
                 Assert.Equal(lReceipts + 1, PosFixture.Scalar("SELECT COUNT(*) FROM \"ReceivingHeader\""));
                 Assert.Equal("ACME", PosFixture.Scalar("SELECT \"VendorCode\" FROM \"ReceivingHeader\" ORDER BY \"Id\" DESC LIMIT 1"));
+                Assert.Equal("INV-9 7.50", PosFixture.Scalar("SELECT \"InvoiceNum\" || ' ' || \"TotalFreight\" FROM \"ReceivingHeader\" ORDER BY \"Id\" DESC LIMIT 1"));
                 Assert.Matches(@"SEED-1 +Tomato Seeds +12", Assert.Single(lPick));
                 Assert.Matches(@"SEED-1 +Tomato Seeds +12 +1\.00 +12\.00", Assert.Single(lPo));
                 Assert.Equal(12, System.Text.RegularExpressions.Regex.Matches(Assert.Single(lLabels), "Tomato Seeds").Count);   // a label per unit

@@ -54,6 +54,8 @@ namespace FrontEndV1_4.Tests
             {
                 Settings.EpsSettings.Default.x_login = "testlogin";
                 RunWithProcessor("Authorize.net", () => PayDeclineRemoveAndSave());
+                // The card was keyed: its 16 digits starting with 4 make it a VISA.
+                Assert.Equal("VISA", PosFixture.Scalar("SELECT \"CardType\" FROM \"ReceiptCharge\" ORDER BY \"Id\" DESC LIMIT 1"));
             }
             finally
             {

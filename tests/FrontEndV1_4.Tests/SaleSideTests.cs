@@ -25,8 +25,12 @@ namespace FrontEndV1_4.Tests
             Ui.Run(() =>
             {
                 xSalesScreen lScreen = LoginToScreen();
+                long lCustomers = (long)PosFixture.Scalar("SELECT COUNT(*) FROM \"Customer\"");
                 Ui.WhenShown<CustForms.xCustomerList>(l =>
                 {
+                    // A new customer closed by the window, not Close, is dropped like one closed by Close.
+                    Ui.WhenShown<CustForms.xCustEdit>(e => e.Close());
+                    Ui.Click(l, "buttonNew_Click");
                     Ui.WhenShown<CustForms.xCustEdit>(e =>
                     {
                         Ui.Field<TextEdit>(e, "textCustomerId").Text = "C-77";
@@ -49,6 +53,7 @@ namespace FrontEndV1_4.Tests
                 Ui.Call(lScreen, "tileCustomerList_ItemClick", null, new TileItemEventArgs());
 
                 Assert.Equal("555-0177", PosFixture.Scalar("SELECT \"Phone\" FROM \"Customer\" WHERE \"CustomerId\" = 'C-77' AND \"LastName\" = 'Zimmer'"));
+                Assert.Equal(lCustomers + 1, PosFixture.Scalar("SELECT COUNT(*) FROM \"Customer\""));
                 cDocHeaderTemp lDoc = Doc(lScreen);
                 Assert.Equal("C-77", lDoc.Customer.CustomerId);
                 Assert.Equal(PosFixture.Scalar("SELECT \"CustomerCode\" FROM \"Customer\" WHERE \"CustomerId\" = 'C-77'"), lDoc.CustomerCode);

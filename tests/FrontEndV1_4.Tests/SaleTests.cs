@@ -209,6 +209,17 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal("0.00", Text(lScreen, "textTax"));
                 Assert.Equal("-15.00", Text(lScreen, "textTotal"));
 
+                // An item code typed into the grid's new-item row is returned too. The screen's
+                // window exists on a till, where the grid queues its focus move on it.
+                Assert.NotEqual(IntPtr.Zero, lScreen.Handle);
+                var lGrid = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(lScreen, "mDocDetailGV");
+                var lTyped = new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(DevExpress.XtraGrid.GridControl.NewItemRowHandle, Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(lScreen, "colBarcode"), "1020");
+                Ui.Call(lScreen, "mDocDetailGV_CellValueChanging", lGrid, lTyped);
+                Ui.Call(lScreen, "mDocDetailGV_ValidatingEditor", lGrid, new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs("1020"));
+                Ui.Call(lScreen, "mDocDetailGV_CellValueChanged", lGrid, lTyped);
+                Assert.Equal(-1m, Doc(lScreen).DetailList.Single(d => d.ItemNum == 102).Quantity);
+                Assert.Equal("-17.50", Text(lScreen, "textTotal"));
+
                 // The company stored at the first start allows cash returns.
                 bool lCashOffered = false;
                 Ui.WhenShown<xTenderForm>(t => { lCashOffered = Ui.Find(t, c => c is Button && c.Text == "Cash") != null; Ui.Click(t, "buttonCancel_Click"); });
@@ -278,6 +289,13 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(lNum, Doc(lScreen).DocNum);
                 Assert.Equal(101L, Doc(lScreen).DetailList.Single().ItemNum);
                 Assert.Equal("16.20", Text(lScreen, "textTotal"));
+
+                // Closed by the window instead of a tile or button, either box chooses nothing,
+                // whatever was chosen the time before.
+                Ui.WhenShown<xSalesOptions>(f => f.Close());
+                Assert.Equal(SalesOptions.Cancel, xSalesOptions.ShowForm(true));
+                Ui.WhenShown<xRecallSale>(f => f.Close());
+                Assert.Null(xRecallSale.ShowForm());
 
                 Ui.AnswerMessage("Yes");
                 Ui.Call(lScreen, "scCancelReceipt_ItemClick", null, null);
