@@ -186,10 +186,10 @@ namespace FrontEndV1_4.SalesForms
             {
                 string barcode = cString.Trim(textBarcode.Text);
                 textBarcode.Text = "";
-                decimal qty = (decimal)1;
+                decimal qty = 1;
                 // On a return (DocType 1) each scanned item is added with quantity -1 instead of
                 // 1.
-                if (docHeader.DocType == 1) qty = (decimal)-1;
+                if (docHeader.DocType == 1) qty = -1;
                 docHeader.AddDetail(barcode, IdeaBlade.Persistence.QueryStrategy.Normal, qty, true);
                 this.mDocDetailGV.RefreshData();
 
@@ -208,8 +208,8 @@ namespace FrontEndV1_4.SalesForms
             {
                 this.isNewRow = false;
                 string barcode = this.isNewItemNum;
-                decimal qty = (decimal)1;
-                if (docHeader.DocType == 1) qty = (decimal)-1;
+                decimal qty = 1;
+                if (docHeader.DocType == 1) qty = -1;
                 docHeader.AddDetail(barcode, IdeaBlade.Persistence.QueryStrategy.Normal, qty, true);
                 this.mDocDetailGV.RefreshData();
 
