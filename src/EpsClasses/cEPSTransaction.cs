@@ -275,7 +275,6 @@ namespace FrontEndV1_4.EpsClasses
 	      // given, not the parsed value.
 	      double dvalueAmount = Convert.ToDouble(mAmount);
         decimal dvalueAmount2 = cConvert.ToDecimal(amtFull);
-        double dvalueAmountX = (double)dvalueAmount2;
 
         decimal dnewAmount = Math.Abs(Convert.ToDecimal(dvalueAmount));
 
