@@ -83,14 +83,7 @@ namespace FrontEndV1_4.Labels
 
         private void buttonPrint_Click(object sender, EventArgs e)
         {
-            List<cLabelData> lLabels = new List<cLabelData>();
-            foreach (cLabelPref lPref in mLabels)
-            {
-                if (lPref.Inventory == null || lPref.LabelCount <= 0) continue;
-                cLabelData lData = new cLabelData(lPref.Inventory);
-                for (int i = 0; i < lPref.LabelCount; i++)
-                    lLabels.Add(new cLabelData(lData));
-            } //foreach
+            List<cLabelData> lLabels = cLabelData.CreateLabels(mLabels);
             if (lLabels.Count == 0)
             {
                 XtraMessageBox.Show("No labels to print.");
