@@ -197,10 +197,10 @@ namespace FrontEndV1_4
             // failed test leaves the form open with no message.
             if (CheckEnteredSettings() == true)
             {
-                //B.1 Testing Connection before save again
+                //Testing Connection before save again
                 if (ChangeSettings.TestConnection(mUsername, mPassword, mServer, mDatabase))
                 {
-                    //B.2 Save Settings
+                    //Save Settings
                     mReturn = ChangeSettings.BuildKey(mUsername, mPassword, mServer, mDatabase);
                     this.Close();
                 }
@@ -209,7 +209,7 @@ namespace FrontEndV1_4
 
         private void mCancelButton_Click(object sender, EventArgs e)
         {
-            //C.1 Tell app that there was no change
+            //Tell app that there was no change
             mReturn = false;
             this.Close();
         }
@@ -429,19 +429,19 @@ namespace FrontEndV1_4
 
             if (result == true)
             {
-                //B.1.a Populate Database
+                //Populate Database
                 PopulateTables();
 
-                //B.1.b Test Login
+                //Test Login
                 TestLogin();
 
-                //B.1.c Update Data
+                //Update Data
                 UpdateData();
 
             }
             else
             {
-                //B.1.x Display Error and Options
+                //Display Error and Options
                 string msg = ("Database creation failed. Please try again.");
                 if (UiHelper.CreateDatabaseError != "")
                 {
@@ -571,7 +571,7 @@ namespace FrontEndV1_4
             {
                 TraceFns.WriteLineIf(true, "Adding Needed Company Entities");
 
-                //C.1 Add Company Info
+                //Add Company Info
                 EntityList<CompanyInfo> vResult = new EntityList<CompanyInfo>();
                 long companyCode = 0;
 
@@ -604,7 +604,7 @@ namespace FrontEndV1_4
                 }
 
 
-                //C.2 Add Security Rights
+                //Add Security Rights
                 EntityList<SecurityRights> vRights = new EntityList<SecurityRights>();
                 if (vSecRights.Count > 0)
                 {
@@ -625,7 +625,7 @@ namespace FrontEndV1_4
                     TraceFns.WriteLineIf(true, "No SecurityRights to Add");
                 }
 
-                //C.3 Add Addresses and Zip Codes
+                //Add Addresses and Zip Codes
                 EntityList<Addresses> vAdd = new EntityList<Addresses>();
                 if (vAddress.Count > 0)
                 {
@@ -656,7 +656,7 @@ namespace FrontEndV1_4
                     TraceFns.WriteLineIf(true, "No ZipCodes or Addresses to Add");
                 }
 
-                //C.4 Add InvGroup
+                //Add InvGroup
                 if (vInvGroup.Count > 0)
                 {
                     sPersMgr.ImportEntities(vInvGroup, MergeStrategy.OverwriteChanges);
@@ -675,7 +675,7 @@ namespace FrontEndV1_4
                     TraceFns.WriteLineIf(true, "No InvGroups to Add");
                 }
 
-                //C.5 Add Wkst
+                //Add Wkst
                 EntityList<CompanyLocation> vResult2 = new EntityList<CompanyLocation>();
                 if (vWkst.Count > 0)
                 {
@@ -695,7 +695,7 @@ namespace FrontEndV1_4
                     TraceFns.WriteLineIf(true, "No CompanyLocations to Add");
                 }
 
-                //C.6 Add Employee
+                //Add Employee
                 EntityList<Employee> vResult3 = new EntityList<Employee>();
                 if (vEmployee.Count > 0)
                 {
@@ -742,7 +742,7 @@ namespace FrontEndV1_4
                     TraceFns.WriteLineIf(true, "No Employees to Add");
                 }
 
-                //C.7 Add Tenders
+                //Add Tenders
                 if (vTenders.Count > 0)
                 {
                     EntityList<Tenders> vTenders1 = new EntityList<Tenders>();
@@ -765,7 +765,7 @@ namespace FrontEndV1_4
                     TraceFns.WriteLineIf(true, "No Tenders to Add");
                 }
 
-                //C.8 Add Tender Types
+                //Add Tender Types
                 if (vTenderType.Count > 0)
                 {
                     EntityList<TenderType> vResult4 = new EntityList<TenderType>();
@@ -855,10 +855,10 @@ namespace FrontEndV1_4
 
         private void mUseCacheFileButton_Click(object sender, EventArgs e)
         {
-            //D.1 Good Setting, Pass Back Test Credentials
+            //Good Setting, Pass Back Test Credentials
             mReturn = true;
 
-            //D.2 Close the Form
+            //Close the Form
             this.Close();
         }
 
