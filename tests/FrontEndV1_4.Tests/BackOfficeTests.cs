@@ -1,5 +1,5 @@
-// Jobs 12 (time clock), 14 (X-out, Z-out), 15 (reports), 17 (receive misc, pick
-// ticket / PO, labels) and 18 (terminal settings saved), reached from the sales screen's
+// The time clock, X-out and Z-out, reports, receive misc (pick ticket / PO, labels) and
+// terminal settings saved, reached from the sales screen's
 // options and the manager menu as a manager with the drawer open.
 using System;
 using System.Collections.Generic;

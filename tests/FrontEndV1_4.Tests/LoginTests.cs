@@ -1,4 +1,4 @@
-// Jobs 2 (log in) and 3 (open the drawer for a shift), through Form1's login handler.
+// Logging in and opening the drawer for a shift, through Form1's login handler.
 using System.Collections.Generic;
 using FrontEndV1_4.Helper_Classes;
 using Xunit;

@@ -1,5 +1,5 @@
-// Jobs 8 (card payments, one test per processor), 20 (choosing the data server, server reconciliation)
-// and 21 (crash reporting).
+// Card payments (one test per processor), choosing the data server, server reconciliation and crash
+// reporting.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,5 +1,5 @@
-// Jobs 5 (customers), 10 (review and reprint), 11 (speed menu and switching layout), 13 (till adjust)
-// and 19 (pole display on a screen), reached from the sales screen after logging in.
+// Customers, review and reprint, the speed menu and switching layout, till adjust and the pole
+// display on a screen, reached from the sales screen after logging in.
 using System;
 using System.Collections.Generic;
 using System.Linq;

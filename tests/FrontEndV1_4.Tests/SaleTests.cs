@@ -1,5 +1,5 @@
-// Jobs 4 (ring up items), 6 (discounts, return, notes, tax rate), 7 (tender cash with change) and
-// 9 (hold, recall, cancel), on the sales screen reached by logging in, and the rules they rest on.
+// Ringing up items, discounts, returns, notes, the tax rate, cash tenders with change, and hold,
+// recall and cancel, on the sales screen reached by logging in, and the rules they rest on.
 using System;
 using System.Collections.Generic;
 using System.Linq;

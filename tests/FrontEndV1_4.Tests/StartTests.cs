@@ -1,4 +1,4 @@
-// Job 1: the program started as a new user would. The licence check's stand-in refuses, and the
+// The program started as a new user would. The licence check's stand-in refuses, and the
 // program closes by itself.
 using System;
 using System.Diagnostics;

@@ -1,4 +1,4 @@
-// Job 16, transfers between stores, reached from the manager menu's Transfers tile: a new
+// Transfers between stores, reached from the manager menu's Transfers tile: a new
 // outgoing transfer is saved, shipped (stock out of the source store), received by the
 // destination store (stock in) or cancelled (shipped stock given back).
 using System;
