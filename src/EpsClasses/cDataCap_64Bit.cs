@@ -55,23 +55,11 @@ namespace FrontEndV1_4.EpsClasses
                     var sourceFileVersion = FileVersionInfo.GetVersionInfo(sourcepath);
                     var targetFileVersion = FileVersionInfo.GetVersionInfo(targetpath);
 
-                    bool isNewerVersion = false;
-                    // A lower part is checked only when all higher parts are equal. For example,
-                    // 2.0 against 1.5 counts as newer, but 1.9 against 2.0 does not.
-                    if (sourceFileVersion.ProductMajorPart > targetFileVersion.ProductMajorPart)
-                        isNewerVersion = true;
-                    else if (sourceFileVersion.ProductMajorPart == targetFileVersion.ProductMajorPart
-                        && sourceFileVersion.ProductMinorPart > targetFileVersion.ProductMinorPart)
-                        isNewerVersion = true;
-                    else if (sourceFileVersion.ProductMajorPart == targetFileVersion.ProductMajorPart
-                        && sourceFileVersion.ProductMinorPart == targetFileVersion.ProductMinorPart
-                        && sourceFileVersion.ProductBuildPart > targetFileVersion.ProductBuildPart)
-                        isNewerVersion = true;
-                    else if (sourceFileVersion.ProductMajorPart == targetFileVersion.ProductMajorPart
-                        && sourceFileVersion.ProductMinorPart == targetFileVersion.ProductMinorPart
-                        && sourceFileVersion.ProductBuildPart == targetFileVersion.ProductBuildPart
-                        && sourceFileVersion.ProductPrivatePart > targetFileVersion.ProductPrivatePart)
-                        isNewerVersion = true;
+                    // Parts compare in order, a lower part only when all higher parts are equal.
+                    // For example, 2.0 against 1.5 counts as newer, but 1.9 against 2.0 does not.
+                    bool isNewerVersion =
+                        new Version(sourceFileVersion.ProductMajorPart, sourceFileVersion.ProductMinorPart, sourceFileVersion.ProductBuildPart, sourceFileVersion.ProductPrivatePart)
+                        > new Version(targetFileVersion.ProductMajorPart, targetFileVersion.ProductMinorPart, targetFileVersion.ProductBuildPart, targetFileVersion.ProductPrivatePart);
 
                     if (isNewerVersion)
                     {
