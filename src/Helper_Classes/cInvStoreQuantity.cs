@@ -264,22 +264,19 @@ namespace FrontEndV1_4.Helper_Classes {
         public static void UpdateFields() {
             EntityList<InvStoreQuantity> tList;
             InvStoreQuantity tQty;
-            try {
-                tList = new EntityList<InvStoreQuantity>();
-                // Copying into a new list lets rows be removed while the loop runs without
-                // changing the manager's own query result.
-                tList.AddRange(getModified());
-                while (tList.Count > 0) {
-                    tQty = tList[0];
-                    tList.Remove(tQty);
-                    cQtyUpdate.UpdateField2(tQty);
-                    // The update goes through cQtyUpdate, so rejecting afterwards keeps the
-                    // pending edits in the cache from being saved a second time.
-                    tQty.RejectChanges();
-                    tQty.RemoveFromManager();
-                }
+            tList = new EntityList<InvStoreQuantity>();
+            // Copying into a new list lets rows be removed while the loop runs without
+            // changing the manager's own query result.
+            tList.AddRange(getModified());
+            while (tList.Count > 0) {
+                tQty = tList[0];
+                tList.Remove(tQty);
+                cQtyUpdate.UpdateField2(tQty);
+                // The update goes through cQtyUpdate, so rejecting afterwards keeps the
+                // pending edits in the cache from being saved a second time.
+                tQty.RejectChanges();
+                tQty.RemoveFromManager();
             }
-            catch (Exception) { throw; }
         }
         #endregion
     }
