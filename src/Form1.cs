@@ -47,6 +47,7 @@ namespace FrontEndV1_4
             #region - Clean Debug Log Files -
 
             string lFullLogpath = @"C:\ProgramData\DaldaRix\Logs\HeadOfficev1_4\";
+            System.IO.Directory.CreateDirectory(lFullLogpath);
             string[] lfilesBak = System.IO.Directory.GetFiles(lFullLogpath, "Debuglog.bak*.xml", System.IO.SearchOption.TopDirectoryOnly);
             foreach (string fileBak in lfilesBak)
             {
@@ -729,7 +730,7 @@ namespace FrontEndV1_4
                     lQ.AddClause("CompanyCode", IdeaBlade.Persistence.EntityQueryOp.EQ, lCompanyCode);
                     lQ.AddClause("StoreNum", IdeaBlade.Persistence.EntityQueryOp.EQ, lStoreNum);
                     lQ.AddClause(Model.CompanyLocationDataRow.LocationIdEntityColumn, IdeaBlade.Persistence.EntityQueryOp.EQ, lLocationId);
-                    lQ.AddOperator(IdeaBlade.Persistence.EntityBooleanOp.Or);
+                    lQ.AddOperator(IdeaBlade.Persistence.EntityBooleanOp.And);
 
                     lWkst.ReplaceRange(mPersMgr.GetEntities<CompanyLocation>(lQ, IdeaBlade.Persistence.QueryStrategy.Normal));
 

@@ -91,9 +91,10 @@ namespace FrontEndV1_4.EpsClasses
             {
                 // Pre-filled so that response is never null inside the retry loop's condition.
                 response = new cCardResponse();
+                int attempts = 0;
 
-                // Repeats the DataCap sale for as long as it ends in "Error", whether that came
-                // from an exception or from the processor. The loop has no retry limit.
+                // Repeats the DataCap sale while it ends in "Error", whether that came from an
+                // exception or from the processor, at most three times in all.
                 do
                 {
                     try
@@ -110,12 +111,13 @@ namespace FrontEndV1_4.EpsClasses
                             xEPSResponseBox.ShowForm(response);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        cEpsLogging.WriteLogEntry("EPS Exception. Message: " + ex.Message);
                         response = new cCardResponse();
                         response.CmdStatus = "Error";
                     }
-                } while (response.CmdStatus == "Error");
+                } while (response.CmdStatus == "Error" && ++attempts < 3);
             }
 
             // Journals the result even when it is null or an error, so every attempt leaves a

@@ -586,7 +586,7 @@ namespace FrontEndV1_4.EpsClasses
 
       // Reason 50 from the credit sends a void for the same transaction number. EvalResponse below
       // then runs with the credit's answer, so the returned object holds the credit result.
-      if (response.ResponseCode == "50")
+      if (response.ResponseReasonCode == "50")
       {
         AuthNetVoid(passedin);
       }

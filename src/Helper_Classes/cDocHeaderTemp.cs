@@ -189,8 +189,7 @@ namespace FrontEndV1_4.Helper_Classes
                 if (!isConsolidated)
                 {
                     Decimal aPrice;
-                    // usePriceLevel is never set to true here, so GetPrice always gets false even
-                    // when a customer price level is found.
+                    // A customer who uses a price level passes it to GetPrice.
                     Boolean usePriceLevel = false;
                     Int64 custPriceLevel = 0;
                     List<cDocPackItem> packItems = new List<cDocPackItem>();
@@ -200,7 +199,10 @@ namespace FrontEndV1_4.Helper_Classes
                         if (!cCustomer.isNullEntity(Customer))
                         {
                             if (Customer.UsePriceLevel == true)
+                            {
+                                usePriceLevel = true;
                                 custPriceLevel = cConvert.ToInt64(Customer.CustPriceLevel);
+                            }
                         }
                     }
 
@@ -732,8 +734,8 @@ namespace FrontEndV1_4.Helper_Classes
 
         /// <summary>
         /// Applies one coupon the cashier selects. A coupon that needs validation is applied only
-        /// when the entered code equals the stored one. If the prompt is not continued, no
-        /// comparison is made and the coupon is still applied.
+        /// when the entered code equals the stored one. If the prompt is not continued, the coupon
+        /// is not applied.
         /// </summary>
         public void ApplyCoupon()
         {
@@ -755,6 +757,8 @@ namespace FrontEndV1_4.Helper_Classes
                         if (strValCode != strPromptCode)
                             continue_process = false;
                     }
+                    else
+                        continue_process = false;
                 }
 
                 if (continue_process)
@@ -974,10 +978,11 @@ namespace FrontEndV1_4.Helper_Classes
             foreach (cDocDetailTemp item in this.DetailList)
             {
                 Model.ReceiptDetail aRecDetail = null;
+                Boolean isNewDetail = item.ReceiptDetail == null;
 
                 // The item number, barcode and description are only set when the record is
                 // created. Later runs only refresh price and quantity.
-                if (item.ReceiptDetail == null)
+                if (isNewDetail)
                 {
                     aRecDetail = Model.ReceiptDetail.Create(Form1.mPersMgr
                         , this.CompanyCode
@@ -1031,8 +1036,9 @@ namespace FrontEndV1_4.Helper_Classes
                     }
                 }
 
-                //  Update Customer on account balance by extended price
-                if (item.isArPayment)
+                //  Update Customer on account balance by extended price, once, when the line
+                //  is first stored
+                if (item.isArPayment && isNewDetail)
                 {
                     //  Subtract from Customer On Account Balance
                     decimal paidAmount = item.ExtPrice;
@@ -1069,6 +1075,7 @@ namespace FrontEndV1_4.Helper_Classes
                         , this.DocNum
                         , item.EmployeeId);
 
+                    item.ReceiptStaff = aRecStaff;
                     results.Add(aRecStaff);
                 }
                 else
@@ -1100,6 +1107,7 @@ namespace FrontEndV1_4.Helper_Classes
                     aRecTender.TenderId = item.TenderId;
                     aRecTender.TenderType = item.TenderType;
                     aRecTender.OfflineCardType = item.CardType;
+                    item.ReceiptTender = aRecTender;
 
                     // An AR charge tender adds its amount to the customer's balance. For example,
                     // a balance of 100 and a charge of 30 gives 130.
@@ -1341,12 +1349,12 @@ namespace FrontEndV1_4.Helper_Classes
                         }
 
                         // The minimum must be strictly exceeded. The discount is a percentage of
-                        // the full SubTotal, including lines left out above. For example, a
-                        // subtotal of 200 with Amount 10 gives a discount of 20. Each coupon that
-                        // qualifies replaces the previous one.
+                        // the qualifying lines only. For example, qualifying lines of 200 with
+                        // Amount 10 give a discount of 20. Each coupon that qualifies replaces the
+                        // previous one.
                         if (totalApplied > aItem.MinAmt)
                         {
-                            decimal discAmt = cConvert.ToDecimal(this.SubTotal) * (cConvert.ToDecimal(aItem.Amount) / 100);
+                            decimal discAmt = totalApplied * (cConvert.ToDecimal(aItem.Amount) / 100);
                             this.ReceiptDiscAmt = discAmt;
                             this.SaleCouponId = aItem.Id;
                         }
@@ -1358,13 +1366,15 @@ namespace FrontEndV1_4.Helper_Classes
                         //  Create Lists for Data
                         List<cDocListItem> dataList = new List<cDocListItem>();
                         List<cDocListItem> comboList = new List<cDocListItem>();
+                        List<cDocListItem> usedList = new List<cDocListItem>();
 
                         //  Valid Item Predicate
                         Predicate<cDocListItem> itemIsValid;
                         itemIsValid = pItem =>
                         {
-                            // Items already discounted by a coupon are not offered to another one.
-                            if (pItem.SaleCouponId != null)
+                            // Items already discounted by a coupon are not offered to another one,
+                            // nor are items that counted toward the minimum in an earlier cycle.
+                            if (pItem.SaleCouponId != null || usedList.Contains(pItem))
                                 return false;
 
                             return true;
@@ -1373,7 +1383,7 @@ namespace FrontEndV1_4.Helper_Classes
                         for (int cycleCount = 0; cycleCount < maxCouponApply; cycleCount++)
                         {
                             //  ---  Find Details that Match Criteria
-                            dataList.AddRange(tempList.FindAll(itemIsValid));
+                            dataList = tempList.FindAll(itemIsValid);
 
                             //  Items to match before the discount applies
                             Int64 minQtyRemaining = cConvert.ToInt64(aItem.MinQty);
@@ -1457,6 +1467,7 @@ namespace FrontEndV1_4.Helper_Classes
                                     if (minQtyRemaining > 0)
                                     {
                                         minQtyRemaining--;
+                                        usedList.Add(item);
 
                                         if (comboIsBase)
                                             comboList.Add(item);
@@ -1549,8 +1560,8 @@ namespace FrontEndV1_4.Helper_Classes
         }
 
         /// <summary>
-        /// Applies one chosen coupon with the same rules as ProcessPromos, except that the separate
-        /// list is never copied back to DetailList here.
+        /// Applies one chosen coupon with the same rules as ProcessPromos, and copies the coupon
+        /// prices back to DetailList.
         /// </summary>
         private void ProcessPromos_Single(Model.SaleCouponHeader vHeader)
         {
@@ -1590,11 +1601,11 @@ namespace FrontEndV1_4.Helper_Classes
                         totalApplied += foundItem.ExtPrice;
                     }
 
-                    // As in ProcessPromos, the discount is a percentage of the full SubTotal once
-                    // the qualifying lines strictly exceed MinAmt.
+                    // As in ProcessPromos, the discount is a percentage of the qualifying lines
+                    // once they strictly exceed MinAmt.
                     if (totalApplied > vHeader.MinAmt)
                     {
-                        decimal discAmt = cConvert.ToDecimal(this.SubTotal) * (cConvert.ToDecimal(vHeader.Amount) / 100);
+                        decimal discAmt = totalApplied * (cConvert.ToDecimal(vHeader.Amount) / 100);
                         this.ReceiptDiscAmt = discAmt;
                         this.SaleCouponId = vHeader.Id;
                     }
@@ -1606,12 +1617,13 @@ namespace FrontEndV1_4.Helper_Classes
                     //  Create Lists for Data
                     List<cDocListItem> dataList = new List<cDocListItem>();
                     List<cDocListItem> comboList = new List<cDocListItem>();
+                    List<cDocListItem> usedList = new List<cDocListItem>();
 
                     //  Valid Item Predicate
                     Predicate<cDocListItem> itemIsValid;
                     itemIsValid = pItem =>
                     {
-                        if (pItem.SaleCouponId != null)
+                        if (pItem.SaleCouponId != null || usedList.Contains(pItem))
                             return false;
 
                         return true;
@@ -1620,7 +1632,7 @@ namespace FrontEndV1_4.Helper_Classes
                     for (int cycleCount = 0; cycleCount < maxCouponApply; cycleCount++)
                     {
                         //  ---  Find Details that Match Criteria
-                        dataList.AddRange(tempList.FindAll(itemIsValid));
+                        dataList = tempList.FindAll(itemIsValid);
 
                         //  Items to match before the discount applies
                         Int64 minQtyRemaining = cConvert.ToInt64(vHeader.MinQty);
@@ -1689,6 +1701,7 @@ namespace FrontEndV1_4.Helper_Classes
                                 if (minQtyRemaining > 0)
                                 {
                                     minQtyRemaining--;
+                                    usedList.Add(item);
 
                                     if (comboIsBase)
                                         comboList.Add(item);
@@ -1699,12 +1712,23 @@ namespace FrontEndV1_4.Helper_Classes
                     }
                 }
             }
+
+            //  Update Item Info with Coupon Info
+            foreach (cDocListItem item in tempList)
+            {
+                cDocDetailTemp newItem = item.UpdateDetail();
+
+                if (newItem != null)
+                {
+                    this.DetailList.Add(newItem);
+                }
+            }
         }
 
         /// <summary>
         /// Reverses a tender's side effects before it is removed. A card is refunded through the
-        /// processor and store credit goes back to the customer. The method returns true on every
-        /// path, including a failed card refund.
+        /// processor and store credit goes back to the customer. A card that the processor does not
+        /// refund returns false, so the tender stays.
         /// </summary>
         public Boolean RemoveTender(cDocTenderItem aItem)
         {
@@ -1733,6 +1757,8 @@ namespace FrontEndV1_4.Helper_Classes
                 {
                     cDebug.log_Eps($"Exception voiding EPS transaction. Message: {Ex.Message}");
                 }
+
+                return false;
             }
 
             if (aItem.TenderType == "Store Credit")

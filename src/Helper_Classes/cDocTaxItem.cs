@@ -79,11 +79,13 @@ namespace FrontEndV1_4.Helper_Classes
 
                         fTotTaxSales += pItem.ExtPrice;
                         fTaxSales += pItem.ExtPrice;
+                        fItemTaxAmt += pItem.ExtPrice;
 
                     } else {
 
                         fTotTaxSales += pItem.OrigExtPrice;
                         fTaxSales += pItem.OrigExtPrice;
+                        fItemTaxAmt += pItem.OrigExtPrice;
 
                     }
 

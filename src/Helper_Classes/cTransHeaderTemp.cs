@@ -173,12 +173,12 @@ namespace FrontEndV1_4.Helper_Classes
                     // Only a shipped transfer gives stock back: each line's quantity is added back
                     // to the source group, reversing the negative update made in ShipTransfer. An
                     // unshipped transfer is just flagged cancelled.
+                    cPersMgr.BeginCheckpoint();
                     foreach (cTransDetailTemp transferLine in TransferDetails)
                     {
                         TransferDetail tDetail = transferLine.TransferDetail;
                         // A failure on one line, such as a line with no TransferDetail entity yet,
-                        // is swallowed and the loop moves on, so some lines may be restored and
-                        // others not.
+                        // puts back the lines already restored, and the transfer stays shipped.
                         try
                         {
                             long qty = cConvert.ToInt64(tDetail.Quantity);
@@ -187,8 +187,12 @@ namespace FrontEndV1_4.Helper_Classes
                             cQtyUpdate.UpdateQty(tDetail.ItemNum, invGroupId, qty, string.Format("Transfer: {0}", DocName),
                                 "POS Transfer Cancel");
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            cPersMgr.RollbackCheckpoint();
+                            DevExpress.XtraEditors.XtraMessageBox.Show("Transfer not cancelled: " + ex.Message);
+                            return false;
+                        }
                     }
                 }
 
@@ -372,10 +376,12 @@ namespace FrontEndV1_4.Helper_Classes
                 // Receiving adds each line's stored quantity to the destination group. It does not
                 // check the shipped, received or cancelled flags, so calling it twice adds the
                 // stock twice.
+                cPersMgr.BeginCheckpoint();
                 foreach (cTransDetailTemp transferLine in TransferDetails)
                 {
                     TransferDetail tDetail = transferLine.TransferDetail;
-                    // A failing line is skipped silently and the header is still marked received.
+                    // A failing line puts back the lines already added, and the header is not
+                    // marked received.
                     try
                     {
                         long qty = cConvert.ToInt64(tDetail.Quantity);
@@ -384,8 +390,12 @@ namespace FrontEndV1_4.Helper_Classes
                         cQtyUpdate.UpdateQty(tDetail.ItemNum, invGroupId, qty, string.Format("Transfer: {0}", DocName),
                             "POS Transfer Receive");
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        cPersMgr.RollbackCheckpoint();
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Transfer not received: " + ex.Message);
+                        return;
+                    }
                 }
 
                 TransferHeader.IsReceived = true;
@@ -404,21 +414,27 @@ namespace FrontEndV1_4.Helper_Classes
                 // Shipping takes each line's stored quantity out of the source group as a negative
                 // update, e.g. a line of 5 sends -5. Like receiving, it does not check the current
                 // flags.
+                cPersMgr.BeginCheckpoint();
                 foreach (cTransDetailTemp transferLine in TransferDetails)
                 {
                     TransferDetail tDetail = transferLine.TransferDetail;
                     try
                     {
-                        // Quantities come from the saved detail entity, so lines added since the
-                        // last GenerateTransfer have no entity and are skipped by the catch below.
+                        // Quantities come from the saved detail entity, so a line added since the
+                        // last GenerateTransfer has no entity: the catch below then puts back the
+                        // lines already taken out, and the header is not marked shipped.
                         long qty = 0 - cConvert.ToInt64(tDetail.Quantity);
                         long? invGroupId = TransferHeader.InvGroupIdSource;
 
                         cQtyUpdate.UpdateQty(tDetail.ItemNum, invGroupId, qty, string.Format("Transfer: {0}", DocName),
                             "POS Transfer Ship");
                     }
-                    catch
-                    { }
+                    catch (Exception ex)
+                    {
+                        cPersMgr.RollbackCheckpoint();
+                        DevExpress.XtraEditors.XtraMessageBox.Show("Transfer not shipped: " + ex.Message);
+                        return;
+                    }
                 }
 
                 // Flag, time and user are set only on the entity; nothing is persisted here.

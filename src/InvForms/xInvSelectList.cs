@@ -292,11 +292,11 @@ namespace FrontEndV1_4.InvForms
                 try
                 {
                     tempInv = mInventory[mInventoryGV.GetDataSourceRowIndex(mInventoryGV.FocusedRowHandle)];
-                    // The minus key can take the quantity below zero, for example null becomes -1;
-                    // the EditValueChanged handler flips negatives.
+                    // The minus key stops at zero: 0 or less clears the quantity to null, so the
+                    // row counts as unselected.
                     tempInv.orderQty = cConvert.ToDecimal(tempInv.orderQty) - 1;
 
-                    if (tempInv.orderQty == 0)
+                    if (tempInv.orderQty <= 0)
                         tempInv.orderQty = null;
 
                     mInventoryGV.RefreshRow(mInventoryGV.FocusedRowHandle);

@@ -238,17 +238,15 @@ namespace FrontEndV1_4.SalesForms
 
                         decimal newValue = doc.Price;
                         decimal origValue = doc.OrigPrice;
-                        // Price edit is clamped in this order: above OrigPrice falls back to
-                        // OrigPrice, below the item's MinPrice rises to MinPrice, and below the
-                        // employee's discount floor rises to that floor. MinPrice is checked
-                        // first, so it wins when it sits below the floor. Example: OrigPrice 20.00
-                        // with MaxDiscPerc 10 gives a floor of 18.00, so an entry of 15.00 becomes
-                        // 18.00.
+                        // Price edit is clamped: above OrigPrice falls back to OrigPrice, and below
+                        // the item's MinPrice or the employee's discount floor rises to the higher
+                        // of the two. Example: OrigPrice 20.00 with MaxDiscPerc 10 gives a floor of
+                        // 18.00, so an entry of 15.00 becomes 18.00.
                         decimal minValue = cConvert.ToDecimal(((Inventory)doc.Inventory).MinPrice);
                         decimal maxDiscValue = origValue - (origValue * (cEmployee.MaxDiscPerc / 100));
 
                         if (newValue > origValue) doc.Price = origValue;
-                        else if (newValue < minValue) doc.Price = minValue;
+                        else if (newValue < minValue) doc.Price = Math.Max(minValue, maxDiscValue);
                         else if (newValue < maxDiscValue) doc.Price = maxDiscValue;
 
                     }

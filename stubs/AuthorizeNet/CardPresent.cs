@@ -67,6 +67,7 @@ namespace AuthorizeNet
     public class CardPresentResponse
     {
         public string ResponseCode { get; set; }
+        public string ResponseReasonCode { get; set; }
         public string Message { get; set; }
         public string AuthorizationCode { get; set; }
         public string TransactionID { get; set; }
@@ -109,7 +110,7 @@ namespace AuthorizeNet
                     f = lClient.UploadString(Url, lPost).Split('|');
                 }
                 Func<int, string> F = i => i < f.Length ? f[i] : "";
-                lResponse.ResponseCode = F(1); lResponse.Message = F(3); lResponse.AuthorizationCode = F(4);
+                lResponse.ResponseCode = F(1); lResponse.ResponseReasonCode = F(2); lResponse.Message = F(3); lResponse.AuthorizationCode = F(4);
                 lResponse.TransactionID = F(7); lResponse.CardNumber = F(20);
             }
             catch (Exception ex)

@@ -15,7 +15,7 @@ namespace IdeaBlade.Persistence
     public enum EntityQueryOp { EQ, NE, GT, GE, LT, LE, StartsWith, Contains, In, Between }
 
     /// <summary>Operators combining the last two clauses.</summary>
-    public enum EntityBooleanOp { Or }
+    public enum EntityBooleanOp { And, Or }
 
     /// <summary>Where a query is answered from.</summary>
     public enum QueryStrategy { Normal, CacheOnly, DataSourceThenCache }
