@@ -8,8 +8,6 @@ bin=src/bin/Debug/net48
 cd $bin
 # Form1 starts Validation.exe by name: Mono looks for it on the PATH, so the program's folder goes there.
 export PATH="$PWD:$PATH"
-# The log folder Form1_Load cleans (cCompany.logFilePath): on Linux one relative folder name, made as an installer would.
-mkdir -p 'C:\ProgramData\DaldaRix\Logs\HeadOfficev1_4\'
 # The DataCap listener's folder (cDataCap_64Bit): the copy lands in the folder named with backslashes,
 # and Mono starts it through the same path with slashes, so both names lead to one folder.
 mkdir -p 'C:\ProgramData\RealTimePOS' C:/ProgramData && ln -sfn '../../C:\ProgramData\RealTimePOS' C:/ProgramData/RealTimePOS

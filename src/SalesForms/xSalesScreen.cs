@@ -277,14 +277,16 @@ namespace FrontEndV1_4.SalesForms
 
                         // The discount percent is turned into a price computed from OrigPrice, not
                         // from the current Price. Example: OrigPrice 50.00 at DiscPerc 20 gives
-                        // 40.00. A result below the employee's floor asks for an override, and a
-                        // refusal settles on the floor price.
+                        // 40.00. A result under the item's MinPrice is raised to it first. A result
+                        // below the employee's floor asks for an override, and a refusal settles on
+                        // the floor price.
                         decimal disc = doc.OrigPrice - (doc.OrigPrice * (doc.DiscPerc / 100));
 
                         decimal newValue = doc.OrigPrice;
                         decimal origValue = doc.OrigPrice;
                         decimal minValue = cConvert.ToDecimal(((Inventory)doc.Inventory).MinPrice);
                         decimal maxDiscValue = origValue - (origValue * (cEmployee.MaxDiscPerc / 100));
+                        if (disc < minValue) disc = minValue;
 
                         // A negative DiscPerc makes disc larger than OrigPrice, and this resets
                         // the price to OrigPrice.

@@ -56,11 +56,23 @@ namespace FrontEndV1_4.Tests
                 RunWithProcessor("Authorize.net", () => PayDeclineRemoveAndSave());
                 // The card was keyed: its 16 digits starting with 4 make it a VISA.
                 Assert.Equal("VISA", PosFixture.Scalar("SELECT \"CardType\" FROM \"ReceiptCharge\" ORDER BY \"Id\" DESC LIMIT 1"));
+
+                // With the gateway gone, the card is not refunded and its tender stays.
+                RunWithProcessor("Authorize.net", () =>
+                {
+                    cDocHeaderTemp lDoc = StartReceipt();
+                    var lShown = new List<string>();
+                    using (AnswerCardDialogs(GoodCard, lShown)) lDoc.AddTender(CardTender());
+                    lGateway.Kill();
+                    lGateway.WaitForExit();
+                    using (AnswerCardDialogs(GoodCard, lShown)) Assert.False(lDoc.RemoveTender(lDoc.TenderList[0]));
+                    Assert.Single(lDoc.TenderList);
+                });
             }
             finally
             {
                 Settings.EpsSettings.Default.x_login = "";
-                lGateway.Kill();
+                if (!lGateway.HasExited) lGateway.Kill();
             }
         }
 
@@ -291,6 +303,8 @@ namespace FrontEndV1_4.Tests
             string lConn = PosFixture.Server + PosFixture.DbName + "_first";
             PosFixture.CreateDatabase(PosFixture.DbName + "_first");
             PosFixture.Exec(lConn, "ALTER TABLE \"TaxGroups\" DROP COLUMN \"IsPerItem\"");
+            // Another workstation of the same store is already on the server.
+            PosFixture.Exec(lConn, "INSERT INTO \"CompanyLocation\" (\"LocationId\", \"CompanyCode\", \"StoreNum\", \"InvGroupId\", \"AddressId\") VALUES ('WKST-2', @p0, '1', @p1, 7)", PosFixture.Company, PosFixture.Store);
             IdeaBlade.Persistence.PersistenceManager lManager = Form1.mPersMgr;
             Ui.Run(() =>
             {
@@ -309,6 +323,7 @@ namespace FrontEndV1_4.Tests
             Assert.Equal("Test Retail", PosFixture.ScalarOn(lConn, "SELECT \"CompanyName\" FROM \"CompanyInfo\" WHERE \"CompanyCode\" = @p0", PosFixture.Company));
             Assert.Equal(1L, PosFixture.ScalarOn(lConn, "SELECT \"AddressId\" FROM \"InvGroup\" WHERE \"DisplayName\" = 'Main Store'"));
             Assert.Equal(1L, PosFixture.ScalarOn(lConn, "SELECT \"AddressId\" FROM \"CompanyLocation\" WHERE \"LocationId\" = @p0", PosFixture.Wkst));
+            Assert.Equal(7L, PosFixture.ScalarOn(lConn, "SELECT \"AddressId\" FROM \"CompanyLocation\" WHERE \"LocationId\" = 'WKST-2'"));
             Assert.Equal("1 Main St", PosFixture.ScalarOn(lConn, "SELECT \"Address1\" FROM \"Addresses\" WHERE \"AddressId\" = 1"));
             string[] lProcs = { "procnextidget", "procinvgrouplocationid", "procuniquekey", "procinvqtyauditcreate", "procinvstoreqtycreate", "procinvstoreqtyonhandupdate", "procinvstoreqtysetfieldm" };
             Assert.Equal(7L, PosFixture.ScalarOn(lConn, "SELECT count(DISTINCT proname) FROM pg_proc WHERE proname = ANY(@p0)", (object)lProcs));

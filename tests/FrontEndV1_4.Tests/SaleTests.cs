@@ -1,5 +1,6 @@
-// Ringing up items, discounts, returns, notes, the tax rate, cash tenders with change, and hold,
-// recall and cancel, on the sales screen reached by logging in, and the rules they rest on.
+// Ringing up items, discounts, coupons, returns, notes, the tax rate, a customer's price level and
+// payment on account, cash tenders with change, and hold, recall and cancel, on the sales screen
+// reached by logging in, and the rules they rest on.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -83,6 +84,22 @@ namespace FrontEndV1_4.Tests
             return (decimal)PosFixture.Scalar("SELECT COALESCE(SUM(\"ReceiptCount\"), 0) FROM \"WkstDailyTotal\"");
         }
 
+        /// <summary>Stores a promotion of the company as head office would, with a filter on one SKU when given.</summary>
+        private static void Coupon(long pId, string pName, string pSku, bool pWholeReceipt, bool pIsPerc, decimal pAmount, long pMinQty, long pItemLimit, long pMaxApply, string pCode)
+        {
+            PosFixture.Exec(PosFixture.ConnString, "INSERT INTO \"SaleCouponHeader\" (\"Id\", \"CompanyCode\", \"Inactive\", \"DisplayName\", \"IsWholeReceipt\", \"IsPerc\", \"Amount\", \"MinAmt\", \"MinQty\", \"ItemLimit\", \"MaxApplyCount\", \"UseValidation\", \"ValidationCode\") VALUES (@p0, @p1, false, @p2, @p3, @p4, @p5, 0, @p6, @p7, @p8, @p9, @p10)",
+                pId, PosFixture.Company, pName, pWholeReceipt, pIsPerc, pAmount, pMinQty, pItemLimit, pMaxApply, pCode != null, pCode);
+            if (pSku != null)
+                PosFixture.Exec(PosFixture.ConnString, "INSERT INTO \"SaleCouponFilter\" (\"Id\", \"CouponId\", \"FilterField\", \"FilterDescription\", \"Inactive\") VALUES (@p0, @p0, 'Item Number', @p1, false)", pId, pSku);
+        }
+
+        /// <summary>Takes the promotions off the data server and out of the till's cache.</summary>
+        private static void RemoveCoupons()
+        {
+            PosFixture.Exec(PosFixture.ConnString, "DELETE FROM \"SaleCouponFilter\"; DELETE FROM \"SaleCouponHeader\"");
+            Ui.Run(() => cPersMgr.RemoveEntities(cSaleCouponHeader.getList(cCompany.currentInvGroupId)));
+        }
+
         private static decimal OnHand(long pItem)
         {
             return (decimal)PosFixture.Scalar("SELECT \"LocationOHQty\" FROM \"InvStoreQuantity\" WHERE \"ItemNum\" = @p0 AND \"InvGroupId\" = @p1", pItem, PosFixture.Store);
@@ -111,6 +128,13 @@ namespace FrontEndV1_4.Tests
                 Option(lScreen, "tileSetTaxRate_ItemClick");
                 Assert.Equal("4.17", Text(lScreen, "textTax"));
                 Assert.Equal("25.00", Text(lScreen, "textTotal"));
+
+                // A rate with an exempt-below amount of 5.00 leaves the seed lines untaxed.
+                PosFixture.Exec(PosFixture.ConnString, "INSERT INTO \"TaxGroups\" (\"TaxGroupId\", \"CompanyCode\", \"DisplayName\", \"IsTaxInclusive\", \"IsPerItem\", \"FoodTaxRate\", \"RestockingFee\") VALUES (4, @p0, 'State 8% over 5', false, false, 0, 0) ON CONFLICT DO NOTHING", PosFixture.Company);
+                PosFixture.Exec(PosFixture.ConnString, "INSERT INTO \"TaxGroupItems\" (\"Id\", \"TaxGroupId\", \"Rate\", \"ExemptBelow\") VALUES (4, 4, 8, 5) ON CONFLICT DO NOTHING");
+                Ui.WhenShown<Prompts.xTaxGroupPrompt>(f => Ui.Press(f, "State 8% over 5"));
+                Option(lScreen, "tileSetTaxRate_ItemClick");
+                Assert.Equal("1.60", Text(lScreen, "textTax"));
             });
         }
 
@@ -129,7 +153,14 @@ namespace FrontEndV1_4.Tests
                     // The hammer is picked with quantity 3 on the first page, which is left and come back to.
                     Ui.WhenShown<InvForms.xInvSelectList>(f =>
                     {
-                        Ui.Field<IdeaBlade.Persistence.EntityList<Model.Inventory>>(f, "mInventory").Single(i => i.ItemNum == 100).orderQty = 3;
+                        var lItems = Ui.Field<IdeaBlade.Persistence.EntityList<Model.Inventory>>(f, "mInventory");
+                        lItems.Single(i => i.ItemNum == 100).orderQty = 3;
+                        // The minus key on a row with no quantity leaves it unselected.
+                        var lGrid = Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "mInventoryGV");
+                        int lOther = lItems.IndexOf(lItems.First(i => i.ItemNum != 100));
+                        lGrid.FocusedRowHandle = Enumerable.Range(0, lGrid.RowCount).First(h => lGrid.GetDataSourceRowIndex(h) == lOther);
+                        Ui.Call(f, "xInvSelectList_KeyPress", f, new KeyPressEventArgs('-'));
+                        Assert.Null(lItems[lOther].orderQty);
                         Ui.Click(f, "buttonPageNext_Click");
                         Ui.Click(f, "buttonPagePrev_Click");
                         Ui.Click(f, "buttonSelect_Click");
@@ -154,35 +185,50 @@ namespace FrontEndV1_4.Tests
         [Fact]
         public void LineDiscount_WithinFloorApplies_OverFloorNeedsAManager()
         {
-            Session("clerk", "clerk1", lScreen =>
+            PosFixture.Exec(PosFixture.ConnString, "UPDATE \"Inventory\" SET \"MinPrice\" = 10 WHERE \"ItemNum\" = 100");
+            try
             {
-                Scan(lScreen, "1000");
-                cDocDetailTemp lLine = Doc(lScreen).DetailList[0];
-                Action<decimal> lSetDisc = p =>
+                Session("clerk", "clerk1", lScreen =>
                 {
-                    lLine.DiscPerc = p;
-                    EditCell(lScreen, "colDiscPerc", p);
-                };
+                    Scan(lScreen, "1000");
+                    cDocDetailTemp lLine = Doc(lScreen).DetailList[0];
+                    // A price typed under the item's minimum of 10.00 rises to the clerk's floor of
+                    // 18.00, as one between the two does.
+                    lLine.Price = 5m;
+                    EditCell(lScreen, "colPrice", 5m);
+                    Assert.Equal(18m, lLine.Price);
 
-                lSetDisc(5m);
-                Assert.Equal(19m, lLine.Price);
+                    Action<decimal> lSetDisc = p =>
+                    {
+                        lLine.DiscPerc = p;
+                        EditCell(lScreen, "colDiscPerc", p);
+                    };
 
-                // 30% is past the clerk's 10%: the override is refused by cancelling, leaving the floor.
-                Ui.WhenShown<Prompts.xDiscountOverride>(f => f.Close());
-                lSetDisc(30m);
-                Assert.Equal(18m, lLine.Price);
+                    lSetDisc(5m);
+                    Assert.Equal(19m, lLine.Price);
 
-                // The manager signs in to grant it.
-                Ui.WhenShown<Prompts.xDiscountOverride>(f =>
-                {
-                    Ui.Field<TextEdit>(f, "textUsername").Text = "manager";
-                    Ui.Field<TextEdit>(f, "textPassword").Text = "secret";
-                    Ui.Call(f, "buttonOk_Click", null, EventArgs.Empty);
+                    // 30% is past the clerk's 10%: the override is refused by cancelling, leaving the floor.
+                    Ui.WhenShown<Prompts.xDiscountOverride>(f => f.Close());
+                    lSetDisc(30m);
+                    Assert.Equal(18m, lLine.Price);
+                    // 60% would go under the minimum too: it still needs the override.
+                    Ui.WhenShown<Prompts.xDiscountOverride>(f => f.Close());
+                    lSetDisc(60m);
+                    Assert.Equal(18m, lLine.Price);
+
+                    // The manager signs in to grant it.
+                    Ui.WhenShown<Prompts.xDiscountOverride>(f =>
+                    {
+                        Ui.Field<TextEdit>(f, "textUsername").Text = "manager";
+                        Ui.Field<TextEdit>(f, "textPassword").Text = "secret";
+                        Ui.Call(f, "buttonOk_Click", null, EventArgs.Empty);
+                    });
+                    lSetDisc(30m);
+                    Assert.Equal(14m, lLine.Price);
+                    Assert.Equal("15.12", Text(lScreen, "textTotal"));
                 });
-                lSetDisc(30m);
-                Assert.Equal(14m, lLine.Price);
-                Assert.Equal("15.12", Text(lScreen, "textTotal"));
-            });
+            }
+            finally { PosFixture.Exec(PosFixture.ConnString, "UPDATE \"Inventory\" SET \"MinPrice\" = 0 WHERE \"ItemNum\" = 100"); }
         }
 
         [Fact]
@@ -268,6 +314,100 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(2L, PosFixture.Scalar("SELECT \"EmployeeId\" FROM \"ReceiptStaff\" WHERE \"ReceiptNum\" = @p0", lNum));
                 Assert.Equal("Gift wrap", PosFixture.Scalar("SELECT \"Notes\" FROM \"ReceiptDetail\" WHERE \"ReceiptNum\" = @p0", lNum));
                 Assert.Equal(lReceipts + 1, DailyReceiptCount());
+            });
+        }
+
+        [Fact]
+        public void Coupons_AutomaticAndChosen_DiscountTheRightLines()
+        {
+            try
+            {
+                // Every third pack of seeds is free, at most twice a receipt.
+                Coupon(901, "Seeds 3 for 2", "SEED-1", false, true, 100, 2, 1, 2, null);
+                Session("manager", "secret", lScreen =>
+                {
+                    for (int i = 0; i < 4; i++) Scan(lScreen, "1020");
+                    Assert.Equal(7.50m, Doc(lScreen).SubTotal);
+                    Scan(lScreen, "1020");
+                    Scan(lScreen, "1020");
+                    Assert.Equal(10.00m, Doc(lScreen).SubTotal);
+                });
+                RemoveCoupons();
+
+                // 10% off the receipt leaves out a line already discounted by hand.
+                Coupon(902, "Receipt 10%", null, true, true, 10, 0, 0, 1, null);
+                Session("manager", "secret", lScreen =>
+                {
+                    Scan(lScreen, "1000");
+                    Doc(lScreen).DetailList[0].DiscPerc = 10m;
+                    EditCell(lScreen, "colDiscPerc", 10m);
+                    Scan(lScreen, "1020");
+                    Assert.Equal(0.25m, Doc(lScreen).ReceiptDiscAmt);
+                });
+                RemoveCoupons();
+
+                // A coupon chosen from Options that asks for its code takes 5.00 off the hammer.
+                Session("manager", "secret", lScreen =>
+                {
+                    Scan(lScreen, "1000");
+                    Coupon(903, "Hammer 5 off", "HAM-1", false, false, 5, 0, 1, 1, "SAVE5");
+                    Action<Action<Prompts.xCouponValidationPrompt>> lChoose = pAnswer =>
+                    {
+                        Ui.WhenShown<Prompts.xSelectCoupon>(f =>
+                        {
+                            Ui.WhenShown(pAnswer);
+                            Ui.Call(Ui.Find(f, c => c is TileItem && ((TileItem)c).Text == "Hammer 5 off"), "OnClick", EventArgs.Empty);
+                        });
+                        Option(lScreen, "tileCoupon_ItemClick");
+                    };
+                    lChoose(v => v.Close());
+                    Assert.Equal(20m, Doc(lScreen).DetailList[0].Price);
+                    lChoose(v =>
+                    {
+                        Ui.Field<TextEdit>(v, "textCode").Text = "SAVE5";
+                        Ui.Click(v, "buttonOk_Click");
+                    });
+                    Assert.Equal(15m, Doc(lScreen).DetailList[0].Price);
+                    Assert.Equal("16.20", Text(lScreen, "textTotal"));
+                });
+            }
+            finally { RemoveCoupons(); }
+        }
+
+        [Fact]
+        public void Customer_PriceLevelAndArPayment_PriceTheLineAndLowerTheBalanceOnce()
+        {
+            PosFixture.Exec(PosFixture.ConnString, "INSERT INTO \"Customer\" (\"CustomerCode\", \"CompanyCode\", \"CustomerId\", \"FirstName\", \"LastName\", \"UsePriceLevel\", \"CustPriceLevel\", \"AllowOnAccount\", \"OnAccountBalance\", \"DisableCash\") VALUES (900, @p0, 'C-LVL2', 'Lee', 'Level', true, 2, true, 100, false)", PosFixture.Company);
+            PosFixture.Exec(PosFixture.ConnString, "UPDATE \"Inventory\" SET \"PriceLevel2\" = 12 WHERE \"ItemNum\" = 101");
+            PosFixture.Exec(PosFixture.ConnString, "INSERT INTO \"Inventory\" (\"ItemNum\", \"CompanyCode\", \"Sku\", \"Description\", \"Price\", \"Inactive\", \"IsLottoPayout\", \"IsPackage\", \"IsARPayment\", \"IsNonInventory\", \"IsUOMSubItem\") VALUES (103, @p0, 'AR-1', 'On Account Payment', 0, false, false, false, true, true, false)", PosFixture.Company);
+            PosFixture.Exec(PosFixture.ConnString, "INSERT INTO \"Barcodes\" (\"Barcode\", \"CompanyCode\", \"ItemNum\", \"Inactive\") VALUES ('1030', @p0, 103, false)", PosFixture.Company);
+            Session("manager", "secret", lScreen =>
+            {
+                TextEdit lCustomer = Ui.Field<TextEdit>(lScreen, "textCustomer");
+                lCustomer.Text = "C-LVL2";
+                Ui.Call(lScreen, "textCustomer_KeyPress", lCustomer, new KeyPressEventArgs('\r'));
+                Scan(lScreen, "1010");
+                Assert.Equal(12m, Doc(lScreen).DetailList[0].Price);
+
+                // 30.00 paid on account, held, recalled and then tendered, lowers the balance once.
+                Ui.WhenShown<Prompts.xArPaymentAmt>(a =>
+                {
+                    Ui.Field<TextEdit>(a, "textAmount").Text = "30";
+                    typeof(Prompts.xOpenAmount).GetMethod("buttonOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(a, new object[] { null, EventArgs.Empty });
+                });
+                Scan(lScreen, "1030");
+                Option(lScreen, "tileRecall_ItemClick");
+                Ui.WhenShown<xRecallSale>(f => { Ui.Pump(100); Ui.Call(f, "buttonRecall_Click", null, EventArgs.Empty); });
+                Option(lScreen, "tileRecall_ItemClick");
+                Ui.WhenShown<xTenderForm>(t =>
+                {
+                    Ui.WhenShown<Prompts.xCashAmtPrompt>(c => Ui.Press(c, "Exact"));
+                    Ui.Press(t, "Cash");
+                    Ui.Click(t, "buttonAccept_Click");
+                });
+                Ui.WhenShown<Prompts.xChangeDue>(c => c.Close());
+                Ui.Call(lScreen, "scTender_ItemClick", null, null);
+                Assert.Equal(70m, PosFixture.Scalar("SELECT \"OnAccountBalance\" FROM \"Customer\" WHERE \"CustomerCode\" = 900"));
             });
         }
 

@@ -175,6 +175,21 @@ namespace FrontEndV1_4.Tests
                 }
                 finally { Settings.TerminalSettings.Default.ConsolidateLikeItems = lOld; }
                 Assert.Equal("5", Convert.ToString(PosFixture.Scalar("SELECT string_agg(\"Quantity\"::text, ',') FROM \"TransferDetail\" WHERE \"TransferId\" = @p0", lId)));
+
+                // A line added and not saved has no stored detail: shipping stops and takes nothing out.
+                var lMessages = new System.Collections.Generic.List<string>();
+                using (Ui.CloseMessages(lMessages))
+                    Open(lList, lId, f =>
+                    {
+                        Ui.Field<TextEdit>(f, "textBarcode").Text = "1000";
+                        Ui.Field<TextEdit>(f, "textQuantity").Text = "1";
+                        Ui.Click(f, "buttonAddItem2_Click");
+                        Ui.Click(f, "buttonShipReceive_Click");
+                    });
+                Assert.Contains(lMessages, m => m.StartsWith("Transfer not shipped"));
+                Assert.Equal("f,f,f", Flags(lId));
+                Assert.Equal(lSource, OnHand(101, PosFixture.Store));
+
                 Open(lList, lId, f => Ui.Click(f, "buttonShipReceive_Click"));
                 Assert.Equal(lSource - 5, OnHand(101, PosFixture.Store));
 
