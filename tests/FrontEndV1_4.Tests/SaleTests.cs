@@ -150,6 +150,7 @@ namespace FrontEndV1_4.Tests
                 Session("manager", "secret", lScreen =>
                 {
                     Scan(lScreen, "1000");
+                    decimal? lMinus = 0;
                     // The hammer is picked with quantity 3 on the first page, which is left and come back to.
                     Ui.WhenShown<InvForms.xInvSelectList>(f =>
                     {
@@ -160,12 +161,13 @@ namespace FrontEndV1_4.Tests
                         int lOther = lItems.IndexOf(lItems.First(i => i.ItemNum != 100));
                         lGrid.FocusedRowHandle = Enumerable.Range(0, lGrid.RowCount).First(h => lGrid.GetDataSourceRowIndex(h) == lOther);
                         Ui.Call(f, "xInvSelectList_KeyPress", f, new KeyPressEventArgs('-'));
-                        Assert.Null(lItems[lOther].orderQty);
+                        lMinus = lItems[lOther].orderQty;
                         Ui.Click(f, "buttonPageNext_Click");
                         Ui.Click(f, "buttonPagePrev_Click");
                         Ui.Click(f, "buttonSelect_Click");
                     });
                     Ui.Call(lScreen, "tileItemList_ItemClick", null, Tile());
+                    Assert.Null(lMinus);
                     Assert.Equal(4m, Doc(lScreen).DetailList.Single().Quantity);
 
                     Option(lScreen, "tileMarkReturn_ItemClick");

@@ -18,8 +18,10 @@ namespace FrontEndV1_4.Tests
             var lInfo = new ProcessStartInfo("bash", "start.sh") { WorkingDirectory = lRoot, UseShellExecute = false, RedirectStandardOutput = true };
             using (Process lProcess = Process.Start(lInfo))
             {
-                string lOutput = lProcess.StandardOutput.ReadToEnd();
-                Assert.True(lProcess.WaitForExit(120000), "the program did not close by itself");
+                lProcess.BeginOutputReadLine();
+                bool lExited = lProcess.WaitForExit(120000);
+                if (!lExited) lProcess.Kill();
+                Assert.True(lExited, "the program did not close by itself");
                 Assert.Equal(0, lProcess.ExitCode);
                 Assert.True(Directory.Exists(lLogs), "the log folder was not made");
             }
