@@ -67,15 +67,18 @@ namespace FrontEndV1_4.Tests
             Ui.Call(pScreen, "mDocDetailGV_CellValueChanged", lGrid, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(0, lColumn, pValue));
         }
 
+        /// <summary>Types the amount into an amount prompt and presses OK.</summary>
+        private static void TypeAmount(Prompts.xOpenAmount pPrompt, string pAmount)
+        {
+            Ui.Field<TextEdit>(pPrompt, "textAmount").Text = pAmount;
+            // OK is a handler of the base prompt, xOpenAmount.
+            typeof(Prompts.xOpenAmount).GetMethod("buttonOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(pPrompt, new object[] { null, EventArgs.Empty });
+        }
+
         /// <summary>Presses the Cash tile of the tender form and types the amount handed over.</summary>
         private static void PayCash(xTenderForm pTenders, string pAmount)
         {
-            Ui.WhenShown<Prompts.xCashAmtPrompt>(a =>
-            {
-                Ui.Field<TextEdit>(a, "textAmount").Text = pAmount;
-                // OK is a handler of the base prompt, xOpenAmount.
-                typeof(Prompts.xOpenAmount).GetMethod("buttonOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(a, new object[] { null, EventArgs.Empty });
-            });
+            Ui.WhenShown<Prompts.xCashAmtPrompt>(a => TypeAmount(a, pAmount));
             Ui.Press(pTenders, "Cash");
         }
 
@@ -392,11 +395,7 @@ namespace FrontEndV1_4.Tests
                 Assert.Equal(12m, Doc(lScreen).DetailList[0].Price);
 
                 // 30.00 paid on account, held, recalled and then tendered, lowers the balance once.
-                Ui.WhenShown<Prompts.xArPaymentAmt>(a =>
-                {
-                    Ui.Field<TextEdit>(a, "textAmount").Text = "30";
-                    typeof(Prompts.xOpenAmount).GetMethod("buttonOk_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(a, new object[] { null, EventArgs.Empty });
-                });
+                Ui.WhenShown<Prompts.xArPaymentAmt>(a => TypeAmount(a, "30"));
                 Scan(lScreen, "1030");
                 Option(lScreen, "tileRecall_ItemClick");
                 Ui.WhenShown<xRecallSale>(f => { Ui.Pump(100); Ui.Call(f, "buttonRecall_Click", null, EventArgs.Empty); });
